@@ -9,7 +9,6 @@ using DataArt.ChartManager.Chart;
 using DataArt.ChartManager.Common;
 using DataArt.ChartManager.Design;
 using DataArt.ChartManager.Win;
-using DataArt.BarGraph;
 
 namespace NETChartWinFormsSamples
 {

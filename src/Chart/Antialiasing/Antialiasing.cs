@@ -8,9 +8,7 @@ using System.Drawing.Drawing2D;
 // using the ChartManager library declare
 using DataArt.ChartManager;
 using DataArt.ChartManager.Design;
-using DataArt.ChartManager.Gauge;
 using DataArt.Graph.DonutGraph;
-using DataArt.BarGraph;
 
 
 namespace NETChartWinFormsSamples.Chart.Antialiasing

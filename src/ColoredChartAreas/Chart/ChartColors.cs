@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DataArt.ChartManager.Chart;
 using DataArt.ChartManager.Win;
-using DataArt.BarGraph;
 using DataArt.ChartManager.Design;
 
 namespace NETChartWinFormsSamples.ColoredChartAreas.Chart

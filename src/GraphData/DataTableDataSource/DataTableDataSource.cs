@@ -60,7 +60,7 @@ namespace NETChartWinFormsSamples.GraphData.DataTableDataSource
 		/// example, -1000 and 1000 give a range of 2000, and NextDouble 0.25 gives -500. Zero
 		/// groups give an empty table that still has its columns.
 		/// </summary>
-		public DataTable GetSampleDataSource(int groupsCount, int seriesCount, double minValue, double maxValue)
+		public static DataTable GetSampleDataSource(int groupsCount, int seriesCount, double minValue, double maxValue)
 		{
 			DataTable dataTable = new DataTable();
 			dataTable.Columns.Add("GroupTitle", typeof(String));

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using DataArt.ChartManager;
 using DataArt.ChartManager.Design;
-using DataArt.ChartManager.Gauge;
 using DataArt.ChartManager.Legend;
 
 namespace NETChartWinFormsSamples.Legend.LegendPosition

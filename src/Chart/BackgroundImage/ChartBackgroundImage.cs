@@ -1,0 +1,7 @@
+// PLACEHOLDER: to be replaced by the real sample.
+namespace NETChartWinFormsSamples.Chart.BackgroundImage
+{
+	public class ChartBackgroundImage : System.Windows.Forms.UserControl
+	{
+	}
+}
