@@ -8,7 +8,7 @@ using DataArt.ChartManager.Win;
 
 namespace DataArt.ChartManager.Design
 {
-	/// <summary>An editor that raises Dirty on each change of its value.</summary>
+	/// <summary>An editor that raises Dirty each time the user chooses a value; setting one in code raises nothing.</summary>
 	public abstract class DesignControl : UserControl
 	{
 		protected readonly Button button = new Button();
@@ -38,12 +38,7 @@ namespace DataArt.ChartManager.Design
 		public Color SelectedColor
 		{
 			get { return selectedColor; }
-			set
-			{
-				if (value == selectedColor) return;
-				selectedColor = button.BackColor = value;
-				OnDirty();
-			}
+			set { selectedColor = button.BackColor = value; }
 		}
 
 		protected override void Choose()
@@ -51,7 +46,9 @@ namespace DataArt.ChartManager.Design
 			using (ColorDialog dialog = new ColorDialog())
 			{
 				dialog.Color = selectedColor;
-				if (dialog.ShowDialog(this) == DialogResult.OK) SelectedColor = dialog.Color;
+				if (dialog.ShowDialog(this) != DialogResult.OK) return;
+				SelectedColor = dialog.Color;
+				OnDirty();
 			}
 		}
 	}
@@ -65,12 +62,7 @@ namespace DataArt.ChartManager.Design
 		public Color SelectedColor
 		{
 			get { return selectedColor; }
-			set
-			{
-				if (value == selectedColor) return;
-				selectedColor = button.ForeColor = value;
-				OnDirty();
-			}
+			set { selectedColor = button.ForeColor = value; }
 		}
 
 		public Font SelectedFont
@@ -78,10 +70,8 @@ namespace DataArt.ChartManager.Design
 			get { return selectedFont; }
 			set
 			{
-				if (Equals(value, selectedFont)) return;
 				selectedFont = value;
 				button.Text = value.Name + ", " + value.SizeInPoints + "pt";
-				OnDirty();
 			}
 		}
 
@@ -95,6 +85,7 @@ namespace DataArt.ChartManager.Design
 				if (dialog.ShowDialog(this) != DialogResult.OK) return;
 				SelectedColor = dialog.Color;
 				SelectedFont = dialog.Font;
+				OnDirty();
 			}
 		}
 	}

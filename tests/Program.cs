@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DataArt.ChartManager.Design;
 using DataArt.ChartManager.Win;
 using NETChartWinFormsSamples;
 using Xunit;
@@ -63,6 +64,13 @@ namespace Tests
 		public static void Click(Control control)
 		{
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>Sets a design editor's value and raises Dirty, as its dialog does when the user chooses.</summary>
+		public static void Choose<T>(T editor, Action<T> choice) where T : DesignControl
+		{
+			choice(editor);
+			typeof(DesignControl).GetMethod("OnDirty", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, null);
 		}
 
 		/// <summary>Draws the chart as the screen does, so its axes take their ranges.</summary>

@@ -1,7 +1,135 @@
-// PLACEHOLDER: to be replaced by the real sample.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace NETChartWinFormsSamples.Chart.AfterPaint
 {
-	public class AfterPaint : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Sample panel that stamps the chart "DRAFT" in its AfterPaint event. The event comes after
+	/// everything else is drawn, so the stamp lies over the graph; it is half transparent.
+	/// </summary>
+	public class AfterPaint : System.Windows.Forms.UserControl, IChartSampleControl
 	{
+		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
+		private System.Windows.Forms.CheckBox chkStamp;
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public AfterPaint()
+		{
+			// This call is required by the Windows.Forms Designer.
+			this.InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if ( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
+			this.chkStamp = new System.Windows.Forms.CheckBox();
+			this.SuspendLayout();
+			// 
+			// chartWinControl
+			// 
+			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.BackColor = System.Drawing.Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
+			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Name = "chartWinControl";
+			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.TabIndex = 0;
+			this.chartWinControl.Text = "chartWinControl1";
+			this.chartWinControl.AfterPaint += new System.Windows.Forms.PaintEventHandler(this.chartWinControl_AfterPaint);
+			// 
+			// chkStamp
+			// 
+			this.chkStamp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.chkStamp.Checked = true;
+			this.chkStamp.Location = new System.Drawing.Point(448, 8);
+			this.chkStamp.Name = "chkStamp";
+			this.chkStamp.Size = new System.Drawing.Size(200, 20);
+			this.chkStamp.TabIndex = 1;
+			this.chkStamp.Text = "Draw draft stamp";
+			this.chkStamp.CheckedChanged += new System.EventHandler(this.chkStamp_CheckedChanged);
+			// 
+			// AfterPaint
+			// 
+			this.Controls.Add(this.chkStamp);
+			this.Controls.Add(this.chartWinControl);
+			this.Name = "AfterPaint";
+			this.Size = new System.Drawing.Size(660, 400);
+			this.ResumeLayout(false);
+
+		}
+
+		#region IChartSampleControl Members
+
+		public DataArt.ChartManager.Win.ChartWinControl ChartWinControl
+		{
+			get { return this.chartWinControl; }
+		}
+
+		public SampleData SampleDataToLoad
+		{
+			get { return SampleData.Series3Groups3; }
+		}
+		#endregion
+
+		/// <summary>
+		/// Draws a tilted, half transparent stamp in the middle of the chart: a framed word on a
+		/// light red fill. Its size follows the chart; e.ClipRectangle is the whole chart.
+		/// </summary>
+		private void chartWinControl_AfterPaint(object sender, PaintEventArgs e)
+		{
+			if (!this.chkStamp.Checked)
+			{
+				return;
+			}
+			Rectangle r = e.ClipRectangle;
+			RectangleF stamp = new RectangleF(-r.Width / 4f, -r.Height / 10f, r.Width / 2f, r.Height / 5f);
+			System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+			e.Graphics.TranslateTransform(r.Left + r.Width / 2f, r.Top + r.Height / 2f);
+			e.Graphics.RotateTransform(-20);
+			using (Brush fill = new SolidBrush(Color.FromArgb(48, Color.Red)))
+			using (Brush ink = new SolidBrush(Color.FromArgb(160, Color.Red)))
+			using (Pen pen = new Pen(Color.FromArgb(160, Color.Red), 4))
+			using (Font font = new Font(FontFamily.GenericSansSerif, stamp.Height / 2, FontStyle.Bold, GraphicsUnit.Pixel))
+			using (StringFormat format = new StringFormat())
+			{
+				format.Alignment = format.LineAlignment = StringAlignment.Center;
+				e.Graphics.FillRectangle(fill, stamp);
+				e.Graphics.DrawRectangle(pen, stamp.X, stamp.Y, stamp.Width, stamp.Height);
+				e.Graphics.DrawString("DRAFT", font, ink, stamp, format);
+			}
+			e.Graphics.Restore(state);
+		}
+
+		private void chkStamp_CheckedChanged(object sender, System.EventArgs e)
+		{
+			this.chartWinControl.Invalidate();
+		}
 	}
 }

@@ -1,7 +1,110 @@
-// PLACEHOLDER: to be replaced by the real sample.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DataArt.ChartManager.Design;
+
 namespace NETChartWinFormsSamples.Chart.ChartProperties
 {
-	public class ChartProperties : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Shows the chart's properties dialog: a property grid on the chart whose edits are drawn at
+	/// once.
+	/// </summary>
+	public class ChartProperties : System.Windows.Forms.UserControl, IChartSampleControl
 	{
+		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
+		private System.Windows.Forms.Button btnChartProperties;
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public ChartProperties()
+		{
+			// This call is required by the Windows Form Designer.
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
+			this.btnChartProperties = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// chartWinControl
+			// 
+			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.BackColor = System.Drawing.Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
+			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Name = "chartWinControl";
+			this.chartWinControl.Size = new System.Drawing.Size(528, 400);
+			this.chartWinControl.TabIndex = 0;
+			this.chartWinControl.Text = "chartWinControl1";
+			// 
+			// btnChartProperties
+			// 
+			this.btnChartProperties.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.btnChartProperties.Location = new System.Drawing.Point(536, 8);
+			this.btnChartProperties.Name = "btnChartProperties";
+			this.btnChartProperties.Size = new System.Drawing.Size(116, 23);
+			this.btnChartProperties.TabIndex = 1;
+			this.btnChartProperties.Text = "Chart properties...";
+			this.btnChartProperties.Click += new System.EventHandler(this.btnChartProperties_Click);
+			// 
+			// ChartProperties
+			// 
+			this.Controls.Add(this.btnChartProperties);
+			this.Controls.Add(this.chartWinControl);
+			this.Name = "ChartProperties";
+			this.Size = new System.Drawing.Size(660, 400);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		#region IChartSampleControl Members
+
+		public DataArt.ChartManager.Win.ChartWinControl ChartWinControl
+		{
+			get { return this.chartWinControl; }
+		}
+
+		public SampleData SampleDataToLoad
+		{
+			get { return SampleData.Series3Groups3; }
+		}
+		#endregion
+
+		private void btnChartProperties_Click(object sender, System.EventArgs e)
+		{
+			// The grid edits the chart itself, so each change is drawn while the dialog is open and
+			// stays after it closes, whichever button closes it.
+			using (ChartPropertiesDialog dialog = new ChartPropertiesDialog(this.chartWinControl))
+			{
+				dialog.ShowDialog(this);
+			}
+		}
 	}
 }

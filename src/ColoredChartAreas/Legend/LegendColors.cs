@@ -1,7 +1,121 @@
-// PLACEHOLDER: to be replaced by the real sample.
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using DataArt.ChartManager.Chart;
+using DataArt.ChartManager.Win;
+using DataArt.ChartManager.Design;
+
 namespace NETChartWinFormsSamples.ColoredChartAreas.Legend
 {
-	public class LegendColors : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Colored legend example: the editor at the right sets the legend's background fill.
+	/// </summary>
+	public class LegendColors : System.Windows.Forms.UserControl, IChartSampleControl
 	{
+		private DataArt.ChartManager.Design.FillColorControl fillColorControl;
+		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
+
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public LegendColors()
+		{
+			// This call is required by the Windows.Forms Designer.
+			this.InitializeComponent();
+
+			// The legend starts with a LightYellow to Orange vertical gradient.
+			this.chartWinControl.Legend.BackgroundColor.Color1 = System.Drawing.Color.LightYellow;
+			this.chartWinControl.Legend.BackgroundColor.Color2 = System.Drawing.Color.Orange;
+			this.chartWinControl.Legend.BackgroundColor.FillMode = ChartFillMode.VerticalGradient;
+			// Loads the starting colors into the editor so it matches the legend before the user
+			// changes anything.
+			this.fillColorControl.LoadComponent(this.chartWinControl.Legend.BackgroundColor);
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.fillColorControl = new DataArt.ChartManager.Design.FillColorControl();
+			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
+			this.SuspendLayout();
+			// 
+			// chartWinControl
+			// 
+			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.BackColor = System.Drawing.Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
+			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Name = "chartWinControl";
+			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.TabIndex = 0;
+			this.chartWinControl.Text = "chartWinControl1";
+			// 
+			// fillColorControl
+			// 
+			this.fillColorControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.fillColorControl.Location = new System.Drawing.Point(448, 8);
+			this.fillColorControl.Name = "fillColorControl";
+			this.fillColorControl.Size = new System.Drawing.Size(200, 110);
+			this.fillColorControl.TabIndex = 1;
+			this.fillColorControl.Dirty += new System.EventHandler(this.fillColorControl_Dirty);
+			// 
+			// LegendColors
+			// 
+			this.Controls.Add(this.fillColorControl);
+			this.Controls.Add(this.chartWinControl);
+			this.Name = "LegendColors";
+			this.Size = new System.Drawing.Size(660, 400);
+			this.ResumeLayout(false);
+
+		}
+
+		/// <summary>
+		/// Each editor change copies the editor's values back onto the legend background, keeping
+		/// the two in step.
+		/// </summary>
+		private void fillColorControl_Dirty(object sender, System.EventArgs e)
+		{
+			this.fillColorControl.SaveComponent(this.chartWinControl.Legend.BackgroundColor);
+		}
+
+		#region IChartSampleControl Members
+
+		public ChartWinControl ChartWinControl
+		{
+			get { return this.chartWinControl; }
+		}
+
+		/// <summary>
+		/// Ten series give the legend ten entries over its background.
+		/// </summary>
+		public SampleData SampleDataToLoad
+		{
+			get { return SampleData.Series10Groups5; }
+		}
+		#endregion
 	}
 }

@@ -1,7 +1,151 @@
-// PLACEHOLDER: to be replaced by the real sample.
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DataArt.ChartManager.Win;
+
 namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 {
-	public class DataSetDataSource : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Binds the chart to a DataSet of two tables; DataMember names the table that is charted.
+	/// </summary>
+	public class DataSetDataSource : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
+		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
+		private System.Windows.Forms.Label lblTable;
+		private System.Windows.Forms.ComboBox cboTable;
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public DataSetDataSource()
+		{
+			// This call is required by the Windows Form Designer.
+			InitializeComponent();
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
+			this.lblTable = new System.Windows.Forms.Label();
+			this.cboTable = new System.Windows.Forms.ComboBox();
+			this.SuspendLayout();
+			// 
+			// chartWinControl
+			// 
+			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right;
+			this.chartWinControl.BackColor = System.Drawing.Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
+			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Name = "chartWinControl";
+			this.chartWinControl.Size = new System.Drawing.Size(540, 400);
+			this.chartWinControl.TabIndex = 0;
+			this.chartWinControl.Text = "chartWinControl1";
+			// 
+			// lblTable
+			// 
+			this.lblTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.lblTable.Location = new System.Drawing.Point(548, 8);
+			this.lblTable.Name = "lblTable";
+			this.lblTable.Size = new System.Drawing.Size(104, 16);
+			this.lblTable.TabIndex = 1;
+			this.lblTable.Text = "DataMember:";
+			// 
+			// cboTable
+			// 
+			this.cboTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.cboTable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboTable.Items.AddRange(new object[] { "Sales", "Costs" });
+			this.cboTable.Location = new System.Drawing.Point(548, 28);
+			this.cboTable.Name = "cboTable";
+			this.cboTable.Size = new System.Drawing.Size(104, 21);
+			this.cboTable.TabIndex = 2;
+			this.cboTable.SelectedIndexChanged += new System.EventHandler(this.cboTable_SelectedIndexChanged);
+			// 
+			// DataSetDataSource
+			// 
+			this.Controls.Add(this.cboTable);
+			this.Controls.Add(this.lblTable);
+			this.Controls.Add(this.chartWinControl);
+			this.Name = "DataSetDataSource";
+			this.Size = new System.Drawing.Size(660, 400);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		#region IChartSampleControl Members
+
+		public ChartWinControl ChartWinControl
+		{
+			get { return this.chartWinControl; }
+		}
+
+		public SampleData SampleDataToLoad
+		{
+			get { return SampleData.CustomData; }
+		}
+		#endregion
+
+		/// <summary>
+		/// Builds the "Sales" and "Costs" tables, each with a Quarter title column and a North and
+		/// a South column, and charts "Sales" first.
+		/// </summary>
+		public void LoadData()
+		{
+			DataSet dataSet = new DataSet();
+			dataSet.Tables.Add(CreateTable("Sales", new double[,] { { 120, 90 }, { 140, 110 }, { 160, 105 }, { 150, 130 } }));
+			dataSet.Tables.Add(CreateTable("Costs", new double[,] { { 80, 70 }, { 95, 72 }, { 100, 85 }, { 98, 90 } }));
+
+			// Without a DataMember the chart would show the first table.
+			this.chartWinControl.DataMember = "Sales";
+			this.chartWinControl.DataSource = dataSet;
+			this.cboTable.SelectedItem = this.chartWinControl.DataMember;
+		}
+
+		/// <summary>
+		/// One row per quarter, Q1 to Q4; values[quarter, 0] is North and values[quarter, 1] South.
+		/// </summary>
+		private static DataTable CreateTable(string name, double[,] values)
+		{
+			DataTable table = new DataTable(name);
+			table.Columns.Add("Quarter", typeof(string));
+			table.Columns.Add("North", typeof(double));
+			table.Columns.Add("South", typeof(double));
+			for (int quarter = 0; quarter < values.GetLength(0); quarter++)
+			{
+				table.Rows.Add("Q" + (quarter + 1), values[quarter, 0], values[quarter, 1]);
+			}
+			return table;
+		}
+
+		private void cboTable_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			// Changing DataMember makes the chart read the other table of the same DataSet.
+			this.chartWinControl.DataMember = (string)this.cboTable.SelectedItem;
+		}
 	}
 }

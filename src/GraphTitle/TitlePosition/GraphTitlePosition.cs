@@ -1,7 +1,119 @@
-// PLACEHOLDER: to be replaced by the real sample.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using DataArt.ChartManager.Win;
+
 namespace NETChartWinFormsSamples.GraphTitle.TitlePosition
 {
-	public class GraphTitlePosition : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Graph title position: the list holds every title position, and the title moves to the
+	/// chosen one.
+	/// </summary>
+	public class GraphTitlePosition : System.Windows.Forms.UserControl, IChartSampleControl
 	{
+		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
+		private System.Windows.Forms.ListBox lstTitlePosition;
+		private System.ComponentModel.Container components = null;
+
+		public GraphTitlePosition()
+		{
+			// This call is required by the Windows.Forms Designer.
+			this.InitializeComponent();
+
+			// The position is set before the list is filled, so the selection made at the end of
+			// the constructor matches the chart.
+			this.chartWinControl.GraphTitle.Position = DataArt.ChartManager.Chart.TitlePosition.BottomRight;
+
+			// populate lstTitlePosition with values from DataArt.ChartManager.Chart.TitlePosition
+			Array positions = Enum.GetValues(typeof(DataArt.ChartManager.Chart.TitlePosition));
+			// The list holds the boxed enum values themselves, so SelectedItem can be cast
+			// straight back to TitlePosition in the handler.
+			foreach (object position in positions)
+				this.lstTitlePosition.Items.Add(position);
+
+			// set the selected item
+			this.lstTitlePosition.SelectedIndexChanged += new EventHandler(this.lstTitlePosition_SelectedIndexChanged);
+			// The handler is attached before this line, so selecting the item writes the same
+			// position back to the title.
+			this.lstTitlePosition.SelectedItem = this.chartWinControl.GraphTitle.Position;
+		}
+
+		#region IChartSampleControl Members
+
+		public DataArt.ChartManager.Win.ChartWinControl ChartWinControl
+		{
+			get { return this.chartWinControl; }
+		}
+
+		public SampleData SampleDataToLoad
+		{
+			get { return SampleData.Series3Groups3; }
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
+			this.lstTitlePosition = new System.Windows.Forms.ListBox();
+			this.SuspendLayout();
+			// 
+			// chartWinControl
+			// 
+			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.BackColor = System.Drawing.Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
+			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Name = "chartWinControl";
+			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.TabIndex = 0;
+			this.chartWinControl.Text = "chartWinControl1";
+			// 
+			// lstTitlePosition
+			// 
+			this.lstTitlePosition.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lstTitlePosition.Location = new System.Drawing.Point(448, 8);
+			this.lstTitlePosition.Name = "lstTitlePosition";
+			this.lstTitlePosition.Size = new System.Drawing.Size(200, 120);
+			this.lstTitlePosition.TabIndex = 1;
+			// 
+			// GraphTitlePosition
+			// 
+			this.Controls.Add(this.lstTitlePosition);
+			this.Controls.Add(this.chartWinControl);
+			this.Name = "GraphTitlePosition";
+			this.Size = new System.Drawing.Size(660, 400);
+			this.ResumeLayout(false);
+
+		}
+
+		private void lstTitlePosition_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// The cast assumes every list item is a TitlePosition, which the constructor
+			// guarantees.
+			this.chartWinControl.GraphTitle.Position = (DataArt.ChartManager.Chart.TitlePosition)this.lstTitlePosition.SelectedItem;
+		}
 	}
 }

@@ -1,7 +1,166 @@
-// PLACEHOLDER: to be replaced by the real sample.
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DataArt.ChartManager.Win;
+
 namespace NETChartWinFormsSamples.Legend.TextLabels
 {
-	public class LegendTextLabels : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Legend labels truncation: series titles longer than MaxLabelLength are cut short with
+	/// "...", and LegendToGraphRatio limits the legend's share of the chart.
+	/// </summary>
+	public class LegendTextLabels : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
+		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
+		private System.Windows.Forms.Label lblMaxLabelLength;
+		private System.Windows.Forms.NumericUpDown nudMaxLabelLength;
+		private System.Windows.Forms.Label lblLegendToGraphRatio;
+		private System.Windows.Forms.NumericUpDown nudLegendToGraphRatio;
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		public LegendTextLabels()
+		{
+			// This call is required by the Windows Form Designer.
+			this.InitializeComponent();
+
+			this.chartWinControl.Legend.MaxLabelLength = 15;
+			this.chartWinControl.Legend.LegendToGraphRatio = 0.4f;
+			// The editors are loaded from the legend; their handlers write the same values back.
+			this.nudMaxLabelLength.Value = this.chartWinControl.Legend.MaxLabelLength;
+			this.nudLegendToGraphRatio.Value = (decimal)(this.chartWinControl.Legend.LegendToGraphRatio * 100);
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
+			this.lblMaxLabelLength = new System.Windows.Forms.Label();
+			this.nudMaxLabelLength = new System.Windows.Forms.NumericUpDown();
+			this.lblLegendToGraphRatio = new System.Windows.Forms.Label();
+			this.nudLegendToGraphRatio = new System.Windows.Forms.NumericUpDown();
+			this.SuspendLayout();
+			// 
+			// chartWinControl
+			// 
+			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+				| System.Windows.Forms.AnchorStyles.Left) 
+				| System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.BackColor = System.Drawing.Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
+			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Name = "chartWinControl";
+			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.TabIndex = 0;
+			this.chartWinControl.Text = "chartWinControl1";
+			// 
+			// lblMaxLabelLength
+			// 
+			this.lblMaxLabelLength.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lblMaxLabelLength.Location = new System.Drawing.Point(448, 8);
+			this.lblMaxLabelLength.Name = "lblMaxLabelLength";
+			this.lblMaxLabelLength.Size = new System.Drawing.Size(200, 16);
+			this.lblMaxLabelLength.Text = "Max label length (0 - no limit):";
+			// 
+			// nudMaxLabelLength
+			// 
+			this.nudMaxLabelLength.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.nudMaxLabelLength.Location = new System.Drawing.Point(448, 28);
+			this.nudMaxLabelLength.Name = "nudMaxLabelLength";
+			this.nudMaxLabelLength.Size = new System.Drawing.Size(80, 20);
+			this.nudMaxLabelLength.TabIndex = 1;
+			this.nudMaxLabelLength.ValueChanged += new System.EventHandler(this.nudMaxLabelLength_ValueChanged);
+			// 
+			// lblLegendToGraphRatio
+			// 
+			this.lblLegendToGraphRatio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lblLegendToGraphRatio.Location = new System.Drawing.Point(448, 60);
+			this.lblLegendToGraphRatio.Name = "lblLegendToGraphRatio";
+			this.lblLegendToGraphRatio.Size = new System.Drawing.Size(200, 16);
+			this.lblLegendToGraphRatio.Text = "Legend to graph ratio, %:";
+			// 
+			// nudLegendToGraphRatio
+			// 
+			this.nudLegendToGraphRatio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.nudLegendToGraphRatio.Location = new System.Drawing.Point(448, 80);
+			this.nudLegendToGraphRatio.Minimum = new decimal(10);
+			this.nudLegendToGraphRatio.Maximum = new decimal(90);
+			this.nudLegendToGraphRatio.Name = "nudLegendToGraphRatio";
+			this.nudLegendToGraphRatio.Size = new System.Drawing.Size(80, 20);
+			this.nudLegendToGraphRatio.TabIndex = 2;
+			this.nudLegendToGraphRatio.ValueChanged += new System.EventHandler(this.nudLegendToGraphRatio_ValueChanged);
+			// 
+			// LegendTextLabels
+			// 
+			this.Controls.Add(this.nudLegendToGraphRatio);
+			this.Controls.Add(this.lblLegendToGraphRatio);
+			this.Controls.Add(this.nudMaxLabelLength);
+			this.Controls.Add(this.lblMaxLabelLength);
+			this.Controls.Add(this.chartWinControl);
+			this.Name = "LegendTextLabels";
+			this.Size = new System.Drawing.Size(660, 400);
+			this.ResumeLayout(false);
+
+		}
+
+		#region IChartSampleControl Members
+
+		public ChartWinControl ChartWinControl
+		{
+			get { return this.chartWinControl; }
+		}
+
+		public SampleData SampleDataToLoad
+		{
+			get { return SampleData.CustomData; }
+		}
+		#endregion
+
+		/// <summary>
+		/// The sample table with its series columns renamed: the column names are the series
+		/// titles that the legend shows, long enough to be cut.
+		/// </summary>
+		public void LoadData()
+		{
+			DataTable dt = Util.GetSampleDataSource(5, 3, 0, 1000);
+			dt.Columns[1].ColumnName = "North American retail stores";
+			dt.Columns[2].ColumnName = "European online shop";
+			dt.Columns[3].ColumnName = "Asia Pacific wholesale partners";
+			this.chartWinControl.DataSource = dt;
+		}
+
+		private void nudMaxLabelLength_ValueChanged(object sender, System.EventArgs e)
+		{
+			this.chartWinControl.Legend.MaxLabelLength = (int)this.nudMaxLabelLength.Value;
+		}
+
+		/// <summary>
+		/// The editor holds a percentage; the legend takes a fraction.
+		/// </summary>
+		private void nudLegendToGraphRatio_ValueChanged(object sender, System.EventArgs e)
+		{
+			this.chartWinControl.Legend.LegendToGraphRatio = (float)this.nudLegendToGraphRatio.Value / 100;
+		}
 	}
 }
