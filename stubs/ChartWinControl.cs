@@ -192,8 +192,20 @@ namespace DataArt.ChartManager.Win
 		{
 			int s, g;
 			string text = graph.ShowTooltips && graph.HitTest(e.Location, out s, out g) ? GetTooltipText(s, g) : null;
-			if (text != toolTipText) toolTip.SetToolTip(this, toolTipText = text);
+			if (text != toolTipText)
+			{
+				toolTipText = text;
+				if (text == null) toolTip.Hide(this);
+				else toolTip.Show(text, this, e.X + 12, e.Y + 16);
+			}
 			base.OnMouseMove(e);
+		}
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			toolTip.Hide(this);
+			toolTipText = null;
+			base.OnMouseLeave(e);
 		}
 
 		protected override void OnMouseClick(MouseEventArgs e)

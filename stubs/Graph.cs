@@ -100,11 +100,11 @@ namespace DataArt.ChartManager.Graph
 			return Math.Round(value, 10).ToString("0.##");
 		}
 
-		/// <summary>Finds the value drawn at a point of the last drawing.</summary>
+		/// <summary>Finds the value drawn at a point of the last drawing, while the data still has it.</summary>
 		public bool HitTest(Point point, out int seriesIndex, out int groupIndex)
 		{
 			for (int i = hits.Count - 1; i >= 0; i--)
-				if (hits[i].Key.IsVisible(point))
+				if (hits[i].Key.IsVisible(point) && hits[i].Value.SeriesIndex < Data.SeriesCount && hits[i].Value.GroupIndex < Data.GroupCount)
 				{
 					seriesIndex = hits[i].Value.SeriesIndex;
 					groupIndex = hits[i].Value.GroupIndex;

@@ -77,7 +77,7 @@ namespace DataArt.Graph
 			foreach (KeyValuePair<float, Tick> t in yAxis.Ticks(plot.Bottom, plot.Top)) DrawTick(g, t.Value, t.Key, plot, true);
 			if (XSeries >= 0)
 				foreach (KeyValuePair<float, Tick> t in xAxis.Ticks(plot.Left, plot.Right)) DrawTick(g, t.Value, t.Key, plot, false);
-			foreach (SpecialValueMarker m in yAxis.SpecialValues) DrawSpecialValue(g, m, plot);
+			foreach (SpecialValueMarker m in yAxis.SpecialValues) DrawSpecialValue(g, m, plot, false);
 			g.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
 			g.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
 			using (Brush b = new SolidBrush(chart.ForeColor))
@@ -92,6 +92,7 @@ namespace DataArt.Graph
 			g.SetClip(RectangleF.Inflate(plot, 0, font.GetHeight(g)), CombineMode.Intersect);
 			PaintValues(g, plot, chart);
 			g.Restore(state);
+			foreach (SpecialValueMarker m in yAxis.SpecialValues) DrawSpecialValue(g, m, plot, true);
 		}
 
 		/// <summary>Lines through a series' points (lineWidth 0: none), with their markers and labels.</summary>
@@ -132,12 +133,17 @@ namespace DataArt.Graph
 				}
 		}
 
-		private void DrawSpecialValue(Graphics g, SpecialValueMarker m, RectangleF plot)
+		/// <summary>Draws a marker's band under the values, or its lines and label over them.</summary>
+		private void DrawSpecialValue(Graphics g, SpecialValueMarker m, RectangleF plot, bool over)
 		{
 			if (yAxis.IsLog && m.MinValue <= 0) return;
 			float y1 = Y(m.MinValue, plot), y2 = Y(m.MaxValue, plot);
 			RectangleF band = RectangleF.FromLTRB(plot.Left, Math.Min(y1, y2), plot.Right, Math.Max(y1, y2));
-			m.FillColor.Fill(g, band);
+			if (!over)
+			{
+				m.FillColor.Fill(g, band);
+				return;
+			}
 			using (Pen pen = new Pen(m.LineColor, m.LineWidth))
 			{
 				g.DrawLine(pen, plot.Left, y1, plot.Right, y1);

@@ -21,7 +21,7 @@ namespace Tests
 		{
 			LegendColors sample = Program.Show<LegendColors>("Legend Background Color");
 			FillColorControl editor = Program.Get<FillColorControl>(sample, "fillColorControl");
-			Program.Get<ChooseColorControl>(editor, "color1").SelectedColor = Color.Red;
+			Program.Choose(Program.Get<ChooseColorControl>(editor, "color1"), c => c.SelectedColor = Color.Red);
 			ChartFill fill = sample.ChartWinControl.Legend.BackgroundColor;
 			Assert.Equal(Color.Red, fill.Color1);
 			// The rest is the starting gradient that the editor was loaded with.

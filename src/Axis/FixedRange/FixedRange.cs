@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Win;
 
@@ -9,15 +10,15 @@ namespace NETChartWinFormsSamples.Axis.FixedRange
 	/// Fixed axis range: each checked box fixes the Y axis minimum, maximum or step to the value
 	/// beside it; an unchecked one leaves it to the data.
 	/// </summary>
-	public class FixedRange : System.Windows.Forms.UserControl, IChartSampleControl
+	public class FixedRange : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.CheckBox chkMinValue;
-		private System.Windows.Forms.NumericUpDown nudMinValue;
-		private System.Windows.Forms.CheckBox chkMaxValue;
-		private System.Windows.Forms.NumericUpDown nudMaxValue;
-		private System.Windows.Forms.CheckBox chkStep;
-		private System.Windows.Forms.NumericUpDown nudStep;
+		private CheckBox chkMinValue;
+		private NumericUpDown nudMinValue;
+		private CheckBox chkMaxValue;
+		private NumericUpDown nudMaxValue;
+		private CheckBox chkStep;
+		private NumericUpDown nudStep;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -54,101 +55,68 @@ namespace NETChartWinFormsSamples.Axis.FixedRange
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.chkMinValue = new System.Windows.Forms.CheckBox();
-			this.nudMinValue = new System.Windows.Forms.NumericUpDown();
-			this.chkMaxValue = new System.Windows.Forms.CheckBox();
-			this.nudMaxValue = new System.Windows.Forms.NumericUpDown();
-			this.chkStep = new System.Windows.Forms.CheckBox();
-			this.nudStep = new System.Windows.Forms.NumericUpDown();
+			this.chkMinValue = new CheckBox();
+			this.nudMinValue = new NumericUpDown();
+			this.chkMaxValue = new CheckBox();
+			this.nudMaxValue = new NumericUpDown();
+			this.chkStep = new CheckBox();
+			this.nudStep = new NumericUpDown();
+			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// chkMinValue
-			// 
-			this.chkMinValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.chkMinValue.Anchor = topRight;
 			this.chkMinValue.Checked = true;
-			this.chkMinValue.Location = new System.Drawing.Point(448, 8);
+			this.chkMinValue.Location = new Point(448, 8);
 			this.chkMinValue.Name = "chkMinValue";
-			this.chkMinValue.Size = new System.Drawing.Size(100, 20);
 			this.chkMinValue.TabIndex = 1;
 			this.chkMinValue.Text = "Min value";
-			this.chkMinValue.CheckedChanged += new System.EventHandler(this.rangeEditor_Changed);
-			// 
-			// nudMinValue
-			// 
-			this.nudMinValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.nudMinValue.Increment = new decimal(50);
-			this.nudMinValue.Location = new System.Drawing.Point(552, 8);
-			this.nudMinValue.Maximum = new decimal(2000);
-			this.nudMinValue.Minimum = new decimal(-1000);
+			this.chkMinValue.CheckedChanged += new EventHandler(this.rangeEditor_Changed);
+			this.nudMinValue.Anchor = topRight;
+			this.nudMinValue.Location = new Point(552, 8);
+			this.nudMinValue.Maximum = 2000;
 			this.nudMinValue.Name = "nudMinValue";
-			this.nudMinValue.Size = new System.Drawing.Size(80, 20);
+			this.nudMinValue.Size = new Size(80, 20);
 			this.nudMinValue.TabIndex = 2;
-			this.nudMinValue.Value = new decimal(100);
-			this.nudMinValue.ValueChanged += new System.EventHandler(this.rangeEditor_Changed);
-			// 
-			// chkMaxValue
-			// 
-			this.chkMaxValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.nudMinValue.Value = 100;
+			this.nudMinValue.ValueChanged += new EventHandler(this.rangeEditor_Changed);
+			this.chkMaxValue.Anchor = topRight;
 			this.chkMaxValue.Checked = true;
-			this.chkMaxValue.Location = new System.Drawing.Point(448, 36);
+			this.chkMaxValue.Location = new Point(448, 36);
 			this.chkMaxValue.Name = "chkMaxValue";
-			this.chkMaxValue.Size = new System.Drawing.Size(100, 20);
 			this.chkMaxValue.TabIndex = 3;
 			this.chkMaxValue.Text = "Max value";
-			this.chkMaxValue.CheckedChanged += new System.EventHandler(this.rangeEditor_Changed);
-			// 
-			// nudMaxValue
-			// 
-			this.nudMaxValue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.nudMaxValue.Increment = new decimal(50);
-			this.nudMaxValue.Location = new System.Drawing.Point(552, 36);
-			this.nudMaxValue.Maximum = new decimal(2000);
-			this.nudMaxValue.Minimum = new decimal(-1000);
+			this.chkMaxValue.CheckedChanged += new EventHandler(this.rangeEditor_Changed);
+			this.nudMaxValue.Anchor = topRight;
+			this.nudMaxValue.Location = new Point(552, 36);
+			this.nudMaxValue.Maximum = 2000;
 			this.nudMaxValue.Name = "nudMaxValue";
-			this.nudMaxValue.Size = new System.Drawing.Size(80, 20);
+			this.nudMaxValue.Size = new Size(80, 20);
 			this.nudMaxValue.TabIndex = 4;
-			this.nudMaxValue.Value = new decimal(1200);
-			this.nudMaxValue.ValueChanged += new System.EventHandler(this.rangeEditor_Changed);
-			// 
-			// chkStep
-			// 
-			this.chkStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.nudMaxValue.Value = 1200;
+			this.nudMaxValue.ValueChanged += new EventHandler(this.rangeEditor_Changed);
+			this.chkStep.Anchor = topRight;
 			this.chkStep.Checked = true;
-			this.chkStep.Location = new System.Drawing.Point(448, 64);
+			this.chkStep.Location = new Point(448, 64);
 			this.chkStep.Name = "chkStep";
-			this.chkStep.Size = new System.Drawing.Size(100, 20);
 			this.chkStep.TabIndex = 5;
 			this.chkStep.Text = "Step";
-			this.chkStep.CheckedChanged += new System.EventHandler(this.rangeEditor_Changed);
-			// 
-			// nudStep
-			// 
-			this.nudStep.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.nudStep.Increment = new decimal(10);
-			this.nudStep.Location = new System.Drawing.Point(552, 64);
-			this.nudStep.Maximum = new decimal(1000);
-			this.nudStep.Minimum = new decimal(1);
+			this.chkStep.CheckedChanged += new EventHandler(this.rangeEditor_Changed);
+			this.nudStep.Anchor = topRight;
+			this.nudStep.Location = new Point(552, 64);
+			this.nudStep.Maximum = 1000;
+			this.nudStep.Minimum = 1;
 			this.nudStep.Name = "nudStep";
-			this.nudStep.Size = new System.Drawing.Size(80, 20);
+			this.nudStep.Size = new Size(80, 20);
 			this.nudStep.TabIndex = 6;
-			this.nudStep.Value = new decimal(250);
-			this.nudStep.ValueChanged += new System.EventHandler(this.rangeEditor_Changed);
-			// 
-			// FixedRange
-			// 
+			this.nudStep.Value = 250;
+			this.nudStep.ValueChanged += new EventHandler(this.rangeEditor_Changed);
 			this.Controls.Add(this.nudStep);
 			this.Controls.Add(this.chkStep);
 			this.Controls.Add(this.nudMaxValue);
@@ -157,7 +125,7 @@ namespace NETChartWinFormsSamples.Axis.FixedRange
 			this.Controls.Add(this.chkMinValue);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "FixedRange";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

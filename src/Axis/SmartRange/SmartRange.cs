@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Win;
 
@@ -9,10 +10,10 @@ namespace NETChartWinFormsSamples.Axis.SmartRange
 	/// Smart axis range: with SmartRange on, the value axis spans rounded values just around the
 	/// data; off, it runs from zero, and data far from zero is squeezed at the top.
 	/// </summary>
-	public class SmartRange : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
+	public class SmartRange : UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.CheckBox chkSmartRange;
+		private CheckBox chkSmartRange;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -49,40 +50,29 @@ namespace NETChartWinFormsSamples.Axis.SmartRange
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.chkSmartRange = new System.Windows.Forms.CheckBox();
+			this.chkSmartRange = new CheckBox();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
 			this.chartWinControl.GraphType = "Line Chart";
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// chkSmartRange
-			// 
-			this.chkSmartRange.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.chkSmartRange.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.chkSmartRange.Checked = true;
-			this.chkSmartRange.Location = new System.Drawing.Point(448, 8);
+			this.chkSmartRange.Location = new Point(448, 8);
 			this.chkSmartRange.Name = "chkSmartRange";
-			this.chkSmartRange.Size = new System.Drawing.Size(200, 20);
+			this.chkSmartRange.Size = new Size(200, 20);
 			this.chkSmartRange.TabIndex = 1;
 			this.chkSmartRange.Text = "Smart Y axis range";
-			this.chkSmartRange.CheckedChanged += new System.EventHandler(this.chkSmartRange_CheckedChanged);
-			// 
-			// SmartRange
-			// 
+			this.chkSmartRange.CheckedChanged += new EventHandler(this.chkSmartRange_CheckedChanged);
 			this.Controls.Add(this.chkSmartRange);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "SmartRange";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

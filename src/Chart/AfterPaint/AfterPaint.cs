@@ -9,10 +9,10 @@ namespace NETChartWinFormsSamples.Chart.AfterPaint
 	/// Sample panel that stamps the chart "DRAFT" in its AfterPaint event. The event comes after
 	/// everything else is drawn, so the stamp lies over the graph; it is half transparent.
 	/// </summary>
-	public class AfterPaint : System.Windows.Forms.UserControl, IChartSampleControl
+	public class AfterPaint : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.CheckBox chkStamp;
+		private CheckBox chkStamp;
 
 		/// <summary>
 		/// Required designer variable.
@@ -47,40 +47,29 @@ namespace NETChartWinFormsSamples.Chart.AfterPaint
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.chkStamp = new System.Windows.Forms.CheckBox();
+			this.chkStamp = new CheckBox();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.chartWinControl.AfterPaint += new System.Windows.Forms.PaintEventHandler(this.chartWinControl_AfterPaint);
-			// 
-			// chkStamp
-			// 
-			this.chkStamp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.AfterPaint += new PaintEventHandler(this.chartWinControl_AfterPaint);
+			this.chkStamp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.chkStamp.Checked = true;
-			this.chkStamp.Location = new System.Drawing.Point(448, 8);
+			this.chkStamp.Location = new Point(448, 8);
 			this.chkStamp.Name = "chkStamp";
-			this.chkStamp.Size = new System.Drawing.Size(200, 20);
+			this.chkStamp.Size = new Size(200, 20);
 			this.chkStamp.TabIndex = 1;
 			this.chkStamp.Text = "Draw draft stamp";
-			this.chkStamp.CheckedChanged += new System.EventHandler(this.chkStamp_CheckedChanged);
-			// 
-			// AfterPaint
-			// 
+			this.chkStamp.CheckedChanged += new EventHandler(this.chkStamp_CheckedChanged);
 			this.Controls.Add(this.chkStamp);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "AfterPaint";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

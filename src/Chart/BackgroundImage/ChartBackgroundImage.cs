@@ -9,11 +9,11 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 	/// Sample panel that puts a picture from a file behind the chart. The chart stretches its
 	/// BackgroundImage over its background fill and draws the title, legend and graph over it.
 	/// </summary>
-	public class ChartBackgroundImage : System.Windows.Forms.UserControl, IChartSampleControl
+	public class ChartBackgroundImage : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Button btnLoadImage;
-		private System.Windows.Forms.Button btnClearImage;
+		private Button btnLoadImage;
+		private Button btnClearImage;
 
 		/// <summary>
 		/// Required designer variable.
@@ -48,50 +48,36 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.btnLoadImage = new System.Windows.Forms.Button();
-			this.btnClearImage = new System.Windows.Forms.Button();
+			this.btnLoadImage = new Button();
+			this.btnClearImage = new Button();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// btnLoadImage
-			// 
-			this.btnLoadImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnLoadImage.Location = new System.Drawing.Point(448, 8);
+			this.btnLoadImage.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.btnLoadImage.Location = new Point(448, 8);
 			this.btnLoadImage.Name = "btnLoadImage";
-			this.btnLoadImage.Size = new System.Drawing.Size(108, 23);
+			this.btnLoadImage.Size = new Size(108, 23);
 			this.btnLoadImage.TabIndex = 1;
 			this.btnLoadImage.Text = "Load image...";
-			this.btnLoadImage.Click += new System.EventHandler(this.btnLoadImage_Click);
-			// 
-			// btnClearImage
-			// 
-			this.btnClearImage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnClearImage.Location = new System.Drawing.Point(448, 36);
+			this.btnLoadImage.Click += new EventHandler(this.btnLoadImage_Click);
+			this.btnClearImage.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.btnClearImage.Location = new Point(448, 36);
 			this.btnClearImage.Name = "btnClearImage";
-			this.btnClearImage.Size = new System.Drawing.Size(108, 23);
+			this.btnClearImage.Size = new Size(108, 23);
 			this.btnClearImage.TabIndex = 2;
 			this.btnClearImage.Text = "Clear image";
-			this.btnClearImage.Click += new System.EventHandler(this.btnClearImage_Click);
-			// 
-			// ChartBackgroundImage
-			// 
+			this.btnClearImage.Click += new EventHandler(this.btnClearImage_Click);
 			this.Controls.Add(this.btnClearImage);
 			this.Controls.Add(this.btnLoadImage);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "ChartBackgroundImage";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -9,10 +9,10 @@ namespace NETChartWinFormsSamples.Chart.BeforePaint
 	/// Sample panel that draws a watermark in the chart's BeforePaint event. The event comes after
 	/// the background is filled and before the title, legend and graph, so they are drawn over it.
 	/// </summary>
-	public class BeforePaint : System.Windows.Forms.UserControl, IChartSampleControl
+	public class BeforePaint : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.CheckBox chkWatermark;
+		private CheckBox chkWatermark;
 		private readonly Color watermarkColor = Color.FromArgb(220, 224, 245);
 
 		/// <summary>
@@ -48,40 +48,29 @@ namespace NETChartWinFormsSamples.Chart.BeforePaint
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.chkWatermark = new System.Windows.Forms.CheckBox();
+			this.chkWatermark = new CheckBox();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.chartWinControl.BeforePaint += new System.Windows.Forms.PaintEventHandler(this.chartWinControl_BeforePaint);
-			// 
-			// chkWatermark
-			// 
-			this.chkWatermark.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.chartWinControl.BeforePaint += new PaintEventHandler(this.chartWinControl_BeforePaint);
+			this.chkWatermark.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.chkWatermark.Checked = true;
-			this.chkWatermark.Location = new System.Drawing.Point(448, 8);
+			this.chkWatermark.Location = new Point(448, 8);
 			this.chkWatermark.Name = "chkWatermark";
-			this.chkWatermark.Size = new System.Drawing.Size(200, 20);
+			this.chkWatermark.Size = new Size(200, 20);
 			this.chkWatermark.TabIndex = 1;
 			this.chkWatermark.Text = "Draw watermark";
-			this.chkWatermark.CheckedChanged += new System.EventHandler(this.chkWatermark_CheckedChanged);
-			// 
-			// BeforePaint
-			// 
+			this.chkWatermark.CheckedChanged += new EventHandler(this.chkWatermark_CheckedChanged);
 			this.Controls.Add(this.chkWatermark);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "BeforePaint";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}
@@ -101,7 +90,7 @@ namespace NETChartWinFormsSamples.Chart.BeforePaint
 
 		/// <summary>
 		/// Draws a large pale word across the middle of the chart, turned up to the right. Its size
-		/// follows the chart's width; e.ClipRectangle is the whole chart.
+		/// follows the chart's size, so that it fits; e.ClipRectangle is the whole chart.
 		/// </summary>
 		private void chartWinControl_BeforePaint(object sender, PaintEventArgs e)
 		{
@@ -113,7 +102,7 @@ namespace NETChartWinFormsSamples.Chart.BeforePaint
 			System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
 			e.Graphics.TranslateTransform(r.Left + r.Width / 2f, r.Top + r.Height / 2f);
 			e.Graphics.RotateTransform(-30);
-			using (Font font = new Font(FontFamily.GenericSansSerif, r.Width / 6f, FontStyle.Bold, GraphicsUnit.Pixel))
+			using (Font font = new Font(FontFamily.GenericSansSerif, Math.Min(r.Width / 7f, r.Height / 4f), FontStyle.Bold, GraphicsUnit.Pixel))
 			using (Brush brush = new SolidBrush(this.watermarkColor))
 			using (StringFormat format = new StringFormat())
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Design;
 
@@ -9,11 +10,11 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 	/// Shows the chart's Choose Graph Type dialog; its OK redraws the same data as the chosen graph
 	/// type.
 	/// </summary>
-	public class ChooseGraphType : System.Windows.Forms.UserControl, IChartSampleControl
+	public class ChooseGraphType : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Button btnChooseGraphType;
-		private System.Windows.Forms.Label lblGraphType;
+		private Button btnChooseGraphType;
+		private Label lblGraphType;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -50,48 +51,34 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.btnChooseGraphType = new System.Windows.Forms.Button();
-			this.lblGraphType = new System.Windows.Forms.Label();
+			this.btnChooseGraphType = new Button();
+			this.lblGraphType = new Label();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(528, 400);
+			this.chartWinControl.Size = new Size(512, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// btnChooseGraphType
-			// 
-			this.btnChooseGraphType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnChooseGraphType.Location = new System.Drawing.Point(536, 8);
+			this.btnChooseGraphType.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.btnChooseGraphType.Location = new Point(520, 8);
 			this.btnChooseGraphType.Name = "btnChooseGraphType";
-			this.btnChooseGraphType.Size = new System.Drawing.Size(116, 23);
+			this.btnChooseGraphType.Size = new Size(132, 23);
 			this.btnChooseGraphType.TabIndex = 1;
 			this.btnChooseGraphType.Text = "Choose graph type...";
-			this.btnChooseGraphType.Click += new System.EventHandler(this.btnChooseGraphType_Click);
-			// 
-			// lblGraphType
-			// 
-			this.lblGraphType.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblGraphType.Location = new System.Drawing.Point(536, 40);
+			this.btnChooseGraphType.Click += new EventHandler(this.btnChooseGraphType_Click);
+			this.lblGraphType.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.lblGraphType.Location = new Point(520, 40);
 			this.lblGraphType.Name = "lblGraphType";
-			this.lblGraphType.Size = new System.Drawing.Size(116, 32);
+			this.lblGraphType.Size = new Size(132, 32);
 			this.lblGraphType.TabIndex = 2;
-			// 
-			// ChooseGraphType
-			// 
 			this.Controls.Add(this.lblGraphType);
 			this.Controls.Add(this.btnChooseGraphType);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "ChooseGraphType";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

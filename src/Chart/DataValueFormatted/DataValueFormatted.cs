@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Data;
 using DataArt.ChartManager.Graph;
@@ -10,7 +11,7 @@ namespace NETChartWinFormsSamples.Chart.DataValueFormatted
 	/// Changes the data labels through the DataValueFormatted event: values above their series'
 	/// average get " (high)" after the value.
 	/// </summary>
-	public class DataValueFormatted : System.Windows.Forms.UserControl, IChartSampleControl
+	public class DataValueFormatted : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary>
@@ -52,26 +53,18 @@ namespace NETChartWinFormsSamples.Chart.DataValueFormatted
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
 			this.chartWinControl.ShowLegend = false;
-			this.chartWinControl.Size = new System.Drawing.Size(660, 400);
+			this.chartWinControl.Size = new Size(660, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// DataValueFormatted
-			// 
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "DataValueFormatted";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Graph;
 
@@ -10,11 +11,11 @@ namespace NETChartWinFormsSamples.Chart.DrillDownEvents
 	/// Sample panel that drills down with the ValueClick event: a click on a bar shows the values
 	/// of its group alone, and a button brings back all the groups.
 	/// </summary>
-	public class DrillDownEvents : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
+	public class DrillDownEvents : UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Label lblShown;
-		private System.Windows.Forms.Button btnBack;
+		private Label lblShown;
+		private Button btnBack;
 		private DataTable table;
 
 		/// <summary>
@@ -50,49 +51,35 @@ namespace NETChartWinFormsSamples.Chart.DrillDownEvents
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.lblShown = new System.Windows.Forms.Label();
-			this.btnBack = new System.Windows.Forms.Button();
+			this.lblShown = new Label();
+			this.btnBack = new Button();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
 			this.chartWinControl.ValueClick += new ValueEventHandler(this.chartWinControl_ValueClick);
-			// 
-			// lblShown
-			// 
-			this.lblShown.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblShown.Location = new System.Drawing.Point(448, 8);
+			this.lblShown.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.lblShown.Location = new Point(448, 8);
 			this.lblShown.Name = "lblShown";
-			this.lblShown.Size = new System.Drawing.Size(200, 48);
-			// 
-			// btnBack
-			// 
-			this.btnBack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.lblShown.Size = new Size(200, 48);
+			this.btnBack.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.btnBack.Enabled = false;
-			this.btnBack.Location = new System.Drawing.Point(448, 60);
+			this.btnBack.Location = new Point(448, 60);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(140, 23);
+			this.btnBack.Size = new Size(140, 23);
 			this.btnBack.TabIndex = 1;
 			this.btnBack.Text = "Back to all groups";
-			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
-			// 
-			// DrillDownEvents
-			// 
+			this.btnBack.Click += new EventHandler(this.btnBack_Click);
 			this.Controls.Add(this.btnBack);
 			this.Controls.Add(this.lblShown);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "DrillDownEvents";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

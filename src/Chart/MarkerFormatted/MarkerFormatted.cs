@@ -11,7 +11,7 @@ namespace NETChartWinFormsSamples.Chart.MarkerFormatted
 	/// Changes point markers through the MarkerFormatted event: the highest value of each series
 	/// gets a bigger red marker.
 	/// </summary>
-	public class MarkerFormatted : System.Windows.Forms.UserControl, IChartSampleControl
+	public class MarkerFormatted : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary>
@@ -52,26 +52,18 @@ namespace NETChartWinFormsSamples.Chart.MarkerFormatted
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
 			this.chartWinControl.GraphType = "Line Chart";
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(660, 400);
+			this.chartWinControl.Size = new Size(660, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// MarkerFormatted
-			// 
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "MarkerFormatted";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Design;
 using DataArt.ChartManager.Win;
@@ -9,10 +10,10 @@ namespace NETChartWinFormsSamples.Chart.SampleComponentDesigner
 	/// <summary>
 	/// Adds a page of its own, GraphTitlePage, to the chart properties dialog.
 	/// </summary>
-	public class SampleComponentDesigner : System.Windows.Forms.UserControl, IChartSampleControl
+	public class SampleComponentDesigner : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Button btnChartProperties;
+		private Button btnChartProperties;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -47,38 +48,27 @@ namespace NETChartWinFormsSamples.Chart.SampleComponentDesigner
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.btnChartProperties = new System.Windows.Forms.Button();
+			this.btnChartProperties = new Button();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(528, 400);
+			this.chartWinControl.Size = new Size(512, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// btnChartProperties
-			// 
-			this.btnChartProperties.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnChartProperties.Location = new System.Drawing.Point(536, 8);
+			this.btnChartProperties.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.btnChartProperties.Location = new Point(520, 8);
 			this.btnChartProperties.Name = "btnChartProperties";
-			this.btnChartProperties.Size = new System.Drawing.Size(116, 23);
+			this.btnChartProperties.Size = new Size(132, 23);
 			this.btnChartProperties.TabIndex = 1;
 			this.btnChartProperties.Text = "Chart properties...";
-			this.btnChartProperties.Click += new System.EventHandler(this.btnChartProperties_Click);
-			// 
-			// SampleComponentDesigner
-			// 
+			this.btnChartProperties.Click += new EventHandler(this.btnChartProperties_Click);
 			this.Controls.Add(this.btnChartProperties);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "SampleComponentDesigner";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}
@@ -113,8 +103,8 @@ namespace NETChartWinFormsSamples.Chart.SampleComponentDesigner
 	/// </summary>
 	public class GraphTitlePage : ComponentDesignerPage
 	{
-		private System.Windows.Forms.Label lblTitle;
-		private System.Windows.Forms.TextBox txtTitle;
+		private Label lblTitle;
+		private TextBox txtTitle;
 
 		public GraphTitlePage()
 		{
@@ -123,27 +113,18 @@ namespace NETChartWinFormsSamples.Chart.SampleComponentDesigner
 
 		private void InitializeComponent()
 		{
-			this.lblTitle = new System.Windows.Forms.Label();
-			this.txtTitle = new System.Windows.Forms.TextBox();
+			this.lblTitle = new Label();
+			this.txtTitle = new TextBox();
 			this.SuspendLayout();
-			// 
-			// lblTitle
-			// 
-			this.lblTitle.Location = new System.Drawing.Point(8, 12);
+			this.lblTitle.Location = new Point(8, 12);
 			this.lblTitle.Name = "lblTitle";
-			this.lblTitle.Size = new System.Drawing.Size(60, 16);
+			this.lblTitle.Size = new Size(60, 16);
 			this.lblTitle.TabIndex = 0;
 			this.lblTitle.Text = "Title text:";
-			// 
-			// txtTitle
-			// 
-			this.txtTitle.Location = new System.Drawing.Point(72, 8);
+			this.txtTitle.Location = new Point(72, 8);
 			this.txtTitle.Name = "txtTitle";
-			this.txtTitle.Size = new System.Drawing.Size(240, 20);
+			this.txtTitle.Size = new Size(240, 20);
 			this.txtTitle.TabIndex = 1;
-			// 
-			// GraphTitlePage
-			// 
 			this.Controls.Add(this.txtTitle);
 			this.Controls.Add(this.lblTitle);
 			this.Name = "GraphTitlePage";

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace NETChartWinFormsSamples.Chart.ValueFormat
@@ -8,12 +9,12 @@ namespace NETChartWinFormsSamples.Chart.ValueFormat
 	/// Sample panel that edits the format of the data labels. Each change of the text is applied
 	/// to Graph.DataLabelFormatString at once, and the labels are drawn again.
 	/// </summary>
-	public class ValueFormat : System.Windows.Forms.UserControl, IChartSampleControl
+	public class ValueFormat : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Label lblFormat;
-		private System.Windows.Forms.TextBox txtFormat;
-		private System.Windows.Forms.Label lblPlaceholders;
+		private Label lblFormat;
+		private TextBox txtFormat;
+		private Label lblPlaceholders;
 
 		/// <summary>
 		/// Required designer variable.
@@ -29,7 +30,7 @@ namespace NETChartWinFormsSamples.Chart.ValueFormat
 			// is loaded from the graph before its handler is attached.
 			this.chartWinControl.Graph.DataLabelFormatString = "$$(Value)";
 			this.txtFormat.Text = this.chartWinControl.Graph.DataLabelFormatString;
-			this.txtFormat.TextChanged += new System.EventHandler(this.txtFormat_TextChanged);
+			this.txtFormat.TextChanged += new EventHandler(this.txtFormat_TextChanged);
 		}
 
 		/// <summary>
@@ -54,56 +55,39 @@ namespace NETChartWinFormsSamples.Chart.ValueFormat
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.lblFormat = new System.Windows.Forms.Label();
-			this.txtFormat = new System.Windows.Forms.TextBox();
-			this.lblPlaceholders = new System.Windows.Forms.Label();
+			this.lblFormat = new Label();
+			this.txtFormat = new TextBox();
+			this.lblPlaceholders = new Label();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// lblFormat
-			// 
-			this.lblFormat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblFormat.Location = new System.Drawing.Point(448, 8);
+			this.lblFormat.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.lblFormat.Location = new Point(448, 8);
 			this.lblFormat.Name = "lblFormat";
-			this.lblFormat.Size = new System.Drawing.Size(200, 16);
+			this.lblFormat.Size = new Size(200, 16);
 			this.lblFormat.Text = "Data label format:";
-			// 
-			// txtFormat
-			// 
-			this.txtFormat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.txtFormat.Location = new System.Drawing.Point(448, 28);
+			this.txtFormat.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.txtFormat.Location = new Point(448, 28);
 			this.txtFormat.Name = "txtFormat";
-			this.txtFormat.Size = new System.Drawing.Size(200, 20);
+			this.txtFormat.Size = new Size(200, 20);
 			this.txtFormat.TabIndex = 1;
-			// 
-			// lblPlaceholders
-			// 
-			this.lblPlaceholders.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblPlaceholders.Location = new System.Drawing.Point(448, 56);
+			this.lblPlaceholders.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.lblPlaceholders.Location = new Point(448, 56);
 			this.lblPlaceholders.Name = "lblPlaceholders";
-			this.lblPlaceholders.Size = new System.Drawing.Size(200, 80);
+			this.lblPlaceholders.Size = new Size(200, 80);
 			this.lblPlaceholders.Text = "Placeholders:\n$(Value)\n$(PresentationValue)\n$(SeriesTitle)\n$(GroupTitle)";
-			// 
-			// ValueFormat
-			// 
 			this.Controls.Add(this.lblPlaceholders);
 			this.Controls.Add(this.txtFormat);
 			this.Controls.Add(this.lblFormat);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "ValueFormat";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -1,6 +1,6 @@
 using System;
-using System.Drawing;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 using DataArt.ChartManager.Chart;
@@ -12,7 +12,7 @@ namespace NETChartWinFormsSamples.ColoredChartAreas.Legend
 	/// <summary>
 	/// Colored legend example: the editor at the right sets the legend's background fill.
 	/// </summary>
-	public class LegendColors : System.Windows.Forms.UserControl, IChartSampleControl
+	public class LegendColors : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Design.FillColorControl fillColorControl;
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
@@ -28,8 +28,8 @@ namespace NETChartWinFormsSamples.ColoredChartAreas.Legend
 			this.InitializeComponent();
 
 			// The legend starts with a LightYellow to Orange vertical gradient.
-			this.chartWinControl.Legend.BackgroundColor.Color1 = System.Drawing.Color.LightYellow;
-			this.chartWinControl.Legend.BackgroundColor.Color2 = System.Drawing.Color.Orange;
+			this.chartWinControl.Legend.BackgroundColor.Color1 = Color.LightYellow;
+			this.chartWinControl.Legend.BackgroundColor.Color2 = Color.Orange;
 			this.chartWinControl.Legend.BackgroundColor.FillMode = ChartFillMode.VerticalGradient;
 			// Loads the starting colors into the editor so it matches the legend before the user
 			// changes anything.
@@ -60,35 +60,24 @@ namespace NETChartWinFormsSamples.ColoredChartAreas.Legend
 			this.fillColorControl = new DataArt.ChartManager.Design.FillColorControl();
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// fillColorControl
-			// 
-			this.fillColorControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.fillColorControl.Location = new System.Drawing.Point(448, 8);
+			this.fillColorControl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.fillColorControl.Location = new Point(448, 8);
 			this.fillColorControl.Name = "fillColorControl";
-			this.fillColorControl.Size = new System.Drawing.Size(200, 110);
+			this.fillColorControl.Size = new Size(200, 110);
 			this.fillColorControl.TabIndex = 1;
-			this.fillColorControl.Dirty += new System.EventHandler(this.fillColorControl_Dirty);
-			// 
-			// LegendColors
-			// 
+			this.fillColorControl.Dirty += new EventHandler(this.fillColorControl_Dirty);
 			this.Controls.Add(this.fillColorControl);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "LegendColors";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Win;
 
@@ -41,7 +42,7 @@ namespace NETChartWinFormsSamples.GraphData.CollectionDataSource
 	/// <summary>
 	/// Binds the chart to an array of plain objects.
 	/// </summary>
-	public class CollectionDataSource : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
+	public class CollectionDataSource : UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary> 
@@ -79,25 +80,17 @@ namespace NETChartWinFormsSamples.GraphData.CollectionDataSource
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right;
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(660, 400);
+			this.chartWinControl.Size = new Size(660, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// CollectionDataSource
-			// 
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "CollectionDataSource";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Win;
 
@@ -9,11 +10,11 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 	/// <summary>
 	/// Binds the chart to a DataSet of two tables; DataMember names the table that is charted.
 	/// </summary>
-	public class DataSetDataSource : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
+	public class DataSetDataSource : UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Label lblTable;
-		private System.Windows.Forms.ComboBox cboTable;
+		private Label lblTable;
+		private ComboBox cboTable;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -48,50 +49,36 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.lblTable = new System.Windows.Forms.Label();
-			this.cboTable = new System.Windows.Forms.ComboBox();
+			this.lblTable = new Label();
+			this.cboTable = new ComboBox();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right;
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(540, 400);
+			this.chartWinControl.Size = new Size(540, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// lblTable
-			// 
-			this.lblTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.lblTable.Location = new System.Drawing.Point(548, 8);
+			this.lblTable.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.lblTable.Location = new Point(548, 8);
 			this.lblTable.Name = "lblTable";
-			this.lblTable.Size = new System.Drawing.Size(104, 16);
+			this.lblTable.Size = new Size(104, 16);
 			this.lblTable.TabIndex = 1;
 			this.lblTable.Text = "DataMember:";
-			// 
-			// cboTable
-			// 
-			this.cboTable.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.cboTable.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboTable.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.cboTable.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cboTable.Items.AddRange(new object[] { "Sales", "Costs" });
-			this.cboTable.Location = new System.Drawing.Point(548, 28);
+			this.cboTable.Location = new Point(548, 28);
 			this.cboTable.Name = "cboTable";
-			this.cboTable.Size = new System.Drawing.Size(104, 21);
+			this.cboTable.Size = new Size(104, 21);
 			this.cboTable.TabIndex = 2;
-			this.cboTable.SelectedIndexChanged += new System.EventHandler(this.cboTable_SelectedIndexChanged);
-			// 
-			// DataSetDataSource
-			// 
+			this.cboTable.SelectedIndexChanged += new EventHandler(this.cboTable_SelectedIndexChanged);
 			this.Controls.Add(this.cboTable);
 			this.Controls.Add(this.lblTable);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "DataSetDataSource";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

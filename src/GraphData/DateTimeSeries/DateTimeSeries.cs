@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Data;
 using DataArt.ChartManager.Win;
@@ -12,7 +13,7 @@ namespace NETChartWinFormsSamples.GraphData.DateTimeSeries
 	/// Plots values against a time axis: a DateTime column is the X series, so the X axis labels
 	/// are dates.
 	/// </summary>
-	public class DateTimeSeries : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
+	public class DateTimeSeries : UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary> 
@@ -50,26 +51,18 @@ namespace NETChartWinFormsSamples.GraphData.DateTimeSeries
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
 			this.chartWinControl.GraphType = "Scatter Line Chart";
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right;
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(660, 400);
+			this.chartWinControl.Size = new Size(660, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// DateTimeSeries
-			// 
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "DateTimeSeries";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 using DataArt.ChartManager.Win;
@@ -10,10 +11,10 @@ namespace NETChartWinFormsSamples.GraphTitle.TitlePosition
 	/// Graph title position: the list holds every title position, and the title moves to the
 	/// chosen one.
 	/// </summary>
-	public class GraphTitlePosition : System.Windows.Forms.UserControl, IChartSampleControl
+	public class GraphTitlePosition : UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.ListBox lstTitlePosition;
+		private ListBox lstTitlePosition;
 		private System.ComponentModel.Container components = null;
 
 		public GraphTitlePosition()
@@ -75,36 +76,25 @@ namespace NETChartWinFormsSamples.GraphTitle.TitlePosition
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.lstTitlePosition = new System.Windows.Forms.ListBox();
+			this.lstTitlePosition = new ListBox();
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// lstTitlePosition
-			// 
-			this.lstTitlePosition.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lstTitlePosition.Location = new System.Drawing.Point(448, 8);
+			this.lstTitlePosition.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.lstTitlePosition.Location = new Point(448, 8);
 			this.lstTitlePosition.Name = "lstTitlePosition";
-			this.lstTitlePosition.Size = new System.Drawing.Size(200, 120);
+			this.lstTitlePosition.Size = new Size(200, 120);
 			this.lstTitlePosition.TabIndex = 1;
-			// 
-			// GraphTitlePosition
-			// 
 			this.Controls.Add(this.lstTitlePosition);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "GraphTitlePosition";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}

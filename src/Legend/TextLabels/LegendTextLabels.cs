@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Win;
 
@@ -10,13 +11,13 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 	/// Legend labels truncation: series titles longer than MaxLabelLength are cut short with
 	/// "...", and LegendToGraphRatio limits the legend's share of the chart.
 	/// </summary>
-	public class LegendTextLabels : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
+	public class LegendTextLabels : UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
-		private System.Windows.Forms.Label lblMaxLabelLength;
-		private System.Windows.Forms.NumericUpDown nudMaxLabelLength;
-		private System.Windows.Forms.Label lblLegendToGraphRatio;
-		private System.Windows.Forms.NumericUpDown nudLegendToGraphRatio;
+		private Label lblMaxLabelLength;
+		private NumericUpDown nudMaxLabelLength;
+		private Label lblLegendToGraphRatio;
+		private NumericUpDown nudLegendToGraphRatio;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -56,70 +57,51 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 		private void InitializeComponent()
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
-			this.lblMaxLabelLength = new System.Windows.Forms.Label();
-			this.nudMaxLabelLength = new System.Windows.Forms.NumericUpDown();
-			this.lblLegendToGraphRatio = new System.Windows.Forms.Label();
-			this.nudLegendToGraphRatio = new System.Windows.Forms.NumericUpDown();
+			this.lblMaxLabelLength = new Label();
+			this.nudMaxLabelLength = new NumericUpDown();
+			this.lblLegendToGraphRatio = new Label();
+			this.nudLegendToGraphRatio = new NumericUpDown();
+			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.SuspendLayout();
-			// 
-			// chartWinControl
-			// 
-			this.chartWinControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-				| System.Windows.Forms.AnchorStyles.Left) 
-				| System.Windows.Forms.AnchorStyles.Right)));
-			this.chartWinControl.BackColor = System.Drawing.Color.White;
-			this.chartWinControl.BackgroundColor.Color2 = System.Drawing.Color.Empty;
-			this.chartWinControl.Location = new System.Drawing.Point(0, 0);
+			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.chartWinControl.BackColor = Color.White;
+			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
+			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new System.Drawing.Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			// 
-			// lblMaxLabelLength
-			// 
-			this.lblMaxLabelLength.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblMaxLabelLength.Location = new System.Drawing.Point(448, 8);
+			this.lblMaxLabelLength.Anchor = topRight;
+			this.lblMaxLabelLength.Location = new Point(448, 8);
 			this.lblMaxLabelLength.Name = "lblMaxLabelLength";
-			this.lblMaxLabelLength.Size = new System.Drawing.Size(200, 16);
+			this.lblMaxLabelLength.Size = new Size(200, 16);
 			this.lblMaxLabelLength.Text = "Max label length (0 - no limit):";
-			// 
-			// nudMaxLabelLength
-			// 
-			this.nudMaxLabelLength.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.nudMaxLabelLength.Location = new System.Drawing.Point(448, 28);
+			this.nudMaxLabelLength.Anchor = topRight;
+			this.nudMaxLabelLength.Location = new Point(448, 28);
 			this.nudMaxLabelLength.Name = "nudMaxLabelLength";
-			this.nudMaxLabelLength.Size = new System.Drawing.Size(80, 20);
+			this.nudMaxLabelLength.Size = new Size(80, 20);
 			this.nudMaxLabelLength.TabIndex = 1;
-			this.nudMaxLabelLength.ValueChanged += new System.EventHandler(this.nudMaxLabelLength_ValueChanged);
-			// 
-			// lblLegendToGraphRatio
-			// 
-			this.lblLegendToGraphRatio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.lblLegendToGraphRatio.Location = new System.Drawing.Point(448, 60);
+			this.nudMaxLabelLength.ValueChanged += new EventHandler(this.nudMaxLabelLength_ValueChanged);
+			this.lblLegendToGraphRatio.Anchor = topRight;
+			this.lblLegendToGraphRatio.Location = new Point(448, 60);
 			this.lblLegendToGraphRatio.Name = "lblLegendToGraphRatio";
-			this.lblLegendToGraphRatio.Size = new System.Drawing.Size(200, 16);
+			this.lblLegendToGraphRatio.Size = new Size(200, 16);
 			this.lblLegendToGraphRatio.Text = "Legend to graph ratio, %:";
-			// 
-			// nudLegendToGraphRatio
-			// 
-			this.nudLegendToGraphRatio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.nudLegendToGraphRatio.Location = new System.Drawing.Point(448, 80);
-			this.nudLegendToGraphRatio.Minimum = new decimal(10);
-			this.nudLegendToGraphRatio.Maximum = new decimal(90);
+			this.nudLegendToGraphRatio.Anchor = topRight;
+			this.nudLegendToGraphRatio.Location = new Point(448, 80);
+			this.nudLegendToGraphRatio.Minimum = 10;
+			this.nudLegendToGraphRatio.Maximum = 90;
 			this.nudLegendToGraphRatio.Name = "nudLegendToGraphRatio";
-			this.nudLegendToGraphRatio.Size = new System.Drawing.Size(80, 20);
+			this.nudLegendToGraphRatio.Size = new Size(80, 20);
 			this.nudLegendToGraphRatio.TabIndex = 2;
-			this.nudLegendToGraphRatio.ValueChanged += new System.EventHandler(this.nudLegendToGraphRatio_ValueChanged);
-			// 
-			// LegendTextLabels
-			// 
+			this.nudLegendToGraphRatio.ValueChanged += new EventHandler(this.nudLegendToGraphRatio_ValueChanged);
 			this.Controls.Add(this.nudLegendToGraphRatio);
 			this.Controls.Add(this.lblLegendToGraphRatio);
 			this.Controls.Add(this.nudMaxLabelLength);
 			this.Controls.Add(this.lblMaxLabelLength);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "LegendTextLabels";
-			this.Size = new System.Drawing.Size(660, 400);
+			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);
 
 		}
