@@ -108,9 +108,10 @@ namespace DataArt.ChartManager.Legend
 		internal Rectangle Draw(Graphics g, Rectangle area, ChartWinControl chart)
 		{
 			ChartData data = chart.Chart.Data;
-			int n = data.SeriesCount, p = (int)position;
+			int[] shown = Enumerable.Range(0, data.SeriesCount).Where(i => i != chart.Graph.XSeries).ToArray();
+			int n = shown.Length, p = (int)position;
 			if (n == 0) return area;
-			string[] texts = Enumerable.Range(0, n).Select(i => TruncateLabel(data.GetSeries(i).Title ?? "")).ToArray();
+			string[] texts = shown.Select(i => TruncateLabel(data.GetSeries(i).Title ?? "")).ToArray();
 			int marker = DefaultMarkerSettings.Size, pad = borderIndent + borderWidth;
 			float lineHeight = Math.Max(font.GetHeight(g), marker);
 			float itemWidth = texts.Max(t => g.MeasureString(t, font).Width) + marker + markerIndent;
@@ -137,7 +138,7 @@ namespace DataArt.ChartManager.Legend
 					int column = rows ? i % columns : i / perColumn, line = rows ? i / columns : i % perColumn;
 					float x = box.Left + pad + column * (itemWidth + columnIndent), y = box.Top + pad + line * (lineHeight + lineIndent);
 					RectangleF m = new RectangleF(x, y + (lineHeight - marker) / 2, marker, marker);
-					using (Brush b = new SolidBrush(DefaultMarkerSettings.Color.IsEmpty ? chart.SeriesColor(i) : DefaultMarkerSettings.Color)) g.FillRectangle(b, m);
+					using (Brush b = new SolidBrush(DefaultMarkerSettings.Color.IsEmpty ? chart.SeriesColor(shown[i]) : DefaultMarkerSettings.Color)) g.FillRectangle(b, m);
 					g.DrawRectangle(markerBorder, m.X, m.Y, m.Width, m.Height);
 					g.DrawString(texts[i], font, text, x + marker + markerIndent, y + (lineHeight - font.GetHeight(g)) / 2);
 				}

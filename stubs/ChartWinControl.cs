@@ -298,10 +298,12 @@ namespace DataArt.ChartManager.Win.Printing
 			PrintDocument document = new PrintDocument();
 			document.PrintPage += delegate (object sender, PrintPageEventArgs e)
 			{
-				RectangleF r = GetPrintBounds(chart.Size, e.MarginBounds);
-				e.Graphics.TranslateTransform(r.X, r.Y);
-				e.Graphics.ScaleTransform(r.Width / chart.Width, r.Height / chart.Height);
-				chart.Draw(e.Graphics, new Rectangle(Point.Empty, chart.Size));
+				// Drawn as on screen, then scaled as an image: text keeps its place on every printer.
+				using (Bitmap image = new Bitmap(chart.Width, chart.Height))
+				{
+					chart.DrawToBitmap(image, new Rectangle(Point.Empty, chart.Size));
+					e.Graphics.DrawImage(image, GetPrintBounds(chart.Size, e.MarginBounds));
+				}
 			};
 			return document;
 		}

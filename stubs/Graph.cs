@@ -85,6 +85,9 @@ namespace DataArt.ChartManager.Graph
 				.Replace("$(GroupTitle)", Data.GetGroupTitle(groupIndex));
 		}
 
+		/// <summary>The series that gives the X values, drawn against none and left out of the legend; -1 where X shows the groups.</summary>
+		protected internal virtual int XSeries { get { return -1; } }
+
 		protected virtual double PresentationValue(int seriesIndex, int groupIndex)
 		{
 			return Value(seriesIndex, groupIndex);

@@ -23,9 +23,6 @@ namespace DataArt.Graph
 		public override Axis XAxis { get { return xAxis; } }
 		public override Axis YAxis { get { return yAxis; } }
 
-		/// <summary>The series that gives the X values, or -1 where X shows the groups.</summary>
-		protected virtual int XSeries { get { return -1; } }
-
 		protected abstract void PaintValues(Graphics g, RectangleF plot, ChartWinControl chart);
 
 		protected IEnumerable<int> ValueSeries()
@@ -89,7 +86,7 @@ namespace DataArt.Graph
 			DrawTitle(g, xAxis, new PointF(plot.Left + plot.Width / 2, area.Bottom - 4 - xTitle / 2), 0);
 			DrawTitle(g, yAxis, new PointF(area.Left + yTitle / 2, plot.Top + plot.Height / 2), -90);
 			GraphicsState state = g.Save();
-			g.SetClip(RectangleF.Inflate(plot, 0, font.GetHeight(g)), CombineMode.Intersect);
+			g.SetClip(RectangleF.Inflate(plot, 8, font.GetHeight(g)), CombineMode.Intersect);
 			PaintValues(g, plot, chart);
 			g.Restore(state);
 			foreach (SpecialValueMarker m in yAxis.SpecialValues) DrawSpecialValue(g, m, plot, true);
@@ -242,7 +239,7 @@ namespace DataArt.Graph.ScatterGraph
 		public float LineWidth { get { return lineWidth; } set { Set(ref lineWidth, value); } }
 		public int XSeriesIndex { get { return xSeriesIndex; } set { Set(ref xSeriesIndex, value); } }
 
-		protected override int XSeries { get { return xSeriesIndex < Data.SeriesCount ? xSeriesIndex : -1; } }
+		protected internal override int XSeries { get { return xSeriesIndex < Data.SeriesCount ? xSeriesIndex : -1; } }
 
 		protected override void PaintValues(Graphics g, RectangleF plot, ChartWinControl chart)
 		{
