@@ -93,7 +93,7 @@ namespace DataArt.ChartManager.Win
 
 		/// <summary>
 		/// An XmlDocument (the chart XML format, or with DataMember the XPath of its rows), a
-		/// DataTable, DataView or DataSet (with DataMember the table), or a collection of objects.
+		/// DataTable or DataSet (with DataMember the table), or a collection of objects.
 		/// A title that the source carries becomes the chart's title.
 		/// </summary>
 		[Browsable(false)]

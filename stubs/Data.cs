@@ -95,8 +95,8 @@ namespace DataArt.ChartManager.Data
 		}
 
 		/// <summary>
-		/// Reads the source: the chart XML format, XML rows that DataMember selects, a DataTable,
-		/// DataView or DataSet (DataMember names the table), or a collection of objects.
+		/// Reads the source: the chart XML format, XML rows that DataMember selects, a DataTable or
+		/// DataSet (DataMember names the table), or a collection of objects.
 		/// </summary>
 		private void Read()
 		{
@@ -115,7 +115,6 @@ namespace DataArt.ChartManager.Data
 			List<Func<string, object>> rows = new List<Func<string, object>>();
 			XmlDocument doc = source as XmlDocument;
 			DataTable table = source as DataTable;
-			if (source is DataView) table = ((DataView)source).Table;
 			if (source is DataSet) table = string.IsNullOrEmpty(member) ? ((DataSet)source).Tables[0] : ((DataSet)source).Tables[member];
 			if (doc != null && string.IsNullOrEmpty(member))
 			{
@@ -139,13 +138,9 @@ namespace DataArt.ChartManager.Data
 			{
 				Watch(table);
 				foreach (DataColumn c in table.Columns) fields.Add(new KeyValuePair<string, Type>(c.ColumnName, c.DataType));
-				IEnumerable tableRows = source is DataView ? (IEnumerable)source : table.Rows;
-				foreach (object o in tableRows)
-				{
-					DataRow row = o is DataRowView ? ((DataRowView)o).Row : (DataRow)o;
+				foreach (DataRow row in table.Rows)
 					if (row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached)
 						rows.Add(name => row.Table.Columns.Contains(name) ? row[name] : null);
-				}
 			}
 			else if (source is IEnumerable)
 			{
