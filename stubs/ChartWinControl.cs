@@ -94,7 +94,6 @@ namespace DataArt.ChartManager.Win
 		/// <summary>
 		/// An XmlDocument (the chart XML format, or with DataMember the XPath of its rows), a
 		/// DataTable or DataSet (with DataMember the table), or a collection of objects.
-		/// A title that the source carries becomes the chart's title.
 		/// </summary>
 		[Browsable(false)]
 		public object DataSource
@@ -104,7 +103,6 @@ namespace DataArt.ChartManager.Win
 			{
 				dataSource = value;
 				data.SetSource(value, dataMember);
-				if (data.Title != null) GraphTitle.Text = data.Title;
 			}
 		}
 
@@ -168,7 +166,7 @@ namespace DataArt.ChartManager.Win
 			return marker;
 		}
 
-		/// <summary>Draws the whole chart into r: the screen, a bitmap or a printed page.</summary>
+		/// <summary>Draws the whole chart into r, on the screen or into a bitmap.</summary>
 		public void Draw(Graphics g, Rectangle r)
 		{
 			g.SmoothingMode = smoothingMode;
@@ -298,7 +296,7 @@ namespace DataArt.ChartManager.Win.Printing
 			PrintDocument document = new PrintDocument();
 			document.PrintPage += delegate (object sender, PrintPageEventArgs e)
 			{
-				// Drawn as on screen, then scaled as an image: text keeps its place on every printer.
+				// Drawn into a bitmap as on screen, then scaled onto the page as an image.
 				using (Bitmap image = new Bitmap(chart.Width, chart.Height))
 				{
 					chart.DrawToBitmap(image, new Rectangle(Point.Empty, chart.Size));

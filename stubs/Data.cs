@@ -50,9 +50,6 @@ namespace DataArt.ChartManager.Data
 		public Series GroupTitleSeries { get { return groupTitleSeries; } set { groupTitleSeries = value; Read(); } }
 		public int SeriesCount { get { return series.Count; } }
 		public int GroupCount { get { return groupTitles.Count; } }
-		/// <summary>The chart title that the source carries, or null.</summary>
-		[Browsable(false)]
-		public string Title { get; private set; }
 
 		public Series GetSeries(int index) { return series[index]; }
 		public string GetGroupTitle(int index) { return groupTitles[index]; }
@@ -110,7 +107,6 @@ namespace DataArt.ChartManager.Data
 				return;
 			}
 			groupTitles.Clear();
-			Title = null;
 			List<KeyValuePair<string, Type>> fields = new List<KeyValuePair<string, Type>>();
 			List<Func<string, object>> rows = new List<Func<string, object>>();
 			XmlDocument doc = source as XmlDocument;
@@ -171,12 +167,11 @@ namespace DataArt.ChartManager.Data
 		}
 
 		/// <summary>
-		/// The chart XML format: &lt;chart title="..."&gt; with one &lt;series title="..."/&gt; per series and
+		/// The chart XML format: &lt;chart&gt; with one &lt;series title="..."/&gt; per series and
 		/// one &lt;group title="..."&gt; per group holding a &lt;value&gt; per series, in series order.
 		/// </summary>
 		private void ReadChartXml(XmlElement root)
 		{
-			Title = root.HasAttribute("title") ? root.GetAttribute("title") : null;
 			series = new List<Series>();
 			foreach (XmlElement s in root.SelectNodes("series"))
 				series.Add(Own(new Series(s.GetAttribute("title"), typeof(double))));

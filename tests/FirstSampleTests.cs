@@ -123,7 +123,9 @@ namespace Tests
 		[Fact]
 		public void XmlDocumentSourceLoadsTheDataFile()
 		{
-			ChartData data = Chart(Program.Show<Control>("XMLDocument as Data Source")).Chart.Data;
+			ChartWinControl chart = Chart(Program.Show<Control>("XMLDocument as Data Source"));
+			Assert.Equal("XMLDocument as Data Source", chart.GraphTitle.Text);
+			ChartData data = chart.Chart.Data;
 			Assert.Equal(new[] { "Series 1", "Series 2", "Series 3" }, Enumerable.Range(0, 3).Select(i => data.GetSeries(i).Title));
 			Assert.Equal("Mar", data.GetGroupTitle(2));
 			Assert.Equal(940.0, data[0, 2]);
