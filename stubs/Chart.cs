@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DataArt.ChartManager.Common;
 using DataArt.ChartManager.Data;
-using DataArt.ChartManager.Graph;
 using DataArt.ChartManager.Win;
 
 namespace DataArt.ChartManager.Chart
@@ -22,7 +21,6 @@ namespace DataArt.ChartManager.Chart
 			this.owner = owner;
 		}
 
-		public GraphBase Graph { get { return owner.Graph; } }
 		public ChartData Data { get { return owner.Graph.Data; } }
 	}
 
@@ -66,9 +64,10 @@ namespace DataArt.ChartManager.Legend
 	public enum LegendPosition { Top, Bottom, Left, Right, TopLeft, TopRight, BottomLeft, BottomRight }
 
 	/// <summary>
-	/// The series titles with their markers. At Top or Bottom the entries run in rows, elsewhere
-	/// in columns; the legend takes at most LegendToGraphRatio of the chart's width (of its height
-	/// at Top or Bottom), and titles longer than MaxLabelLength (0: no limit) are cut short.
+	/// The series titles with their markers (a pie's or donut's group titles, in its slices'
+	/// colours). At Top or Bottom the entries run in rows, elsewhere in columns; the legend takes
+	/// at most LegendToGraphRatio of the chart's width (of its height at Top or Bottom), and
+	/// titles longer than MaxLabelLength (0: no limit) are cut short.
 	/// </summary>
 	public class Legend : ChartElement
 	{
@@ -108,10 +107,11 @@ namespace DataArt.ChartManager.Legend
 		internal Rectangle Draw(Graphics g, Rectangle area, ChartWinControl chart)
 		{
 			ChartData data = chart.Chart.Data;
-			int[] shown = Enumerable.Range(0, data.SeriesCount).Where(i => i != chart.Graph.XSeries).ToArray();
+			bool slices = chart.Graph is DataArt.Graph.PieGraph.PieGraph;
+			int[] shown = Enumerable.Range(0, slices ? data.GroupCount : data.SeriesCount).Where(i => slices || i != chart.Graph.XSeries).ToArray();
 			int n = shown.Length, p = (int)position;
 			if (n == 0) return area;
-			string[] texts = shown.Select(i => TruncateLabel(data.GetSeries(i).Title ?? "")).ToArray();
+			string[] texts = shown.Select(i => TruncateLabel((slices ? data.GetGroupTitle(i) : data.GetSeries(i).Title) ?? "")).ToArray();
 			int marker = DefaultMarkerSettings.Size, pad = borderIndent + borderWidth;
 			float lineHeight = Math.Max(font.GetHeight(g), marker);
 			float itemWidth = texts.Max(t => g.MeasureString(t, font).Width) + marker + markerIndent;

@@ -18,7 +18,7 @@ namespace Tests
 	public class ChartSampleTests1
 	{
 		[Fact]
-		public void LoadedImageIsDrawnUnderTheChartUntilCleared()
+		public void LoadedImageIsDrawnUnderTheChart()
 		{
 			ChartBackgroundImage sample = Program.Show<ChartBackgroundImage>("Chart Background Image");
 			string file = Path.Combine(Path.GetTempPath(), "ChartSampleTests1.png");
@@ -30,8 +30,6 @@ namespace Tests
 			ChartWinControl chart = sample.ChartWinControl;
 			sample.LoadImage(file);
 			Assert.Equal(Color.Gold.ToArgb(), Program.Render(chart).GetPixel(10, chart.Height - 10).ToArgb());
-			Program.Click(Program.Get<Button>(sample, "btnClearImage"));
-			Assert.Equal(Color.White.ToArgb(), Program.Render(chart).GetPixel(10, chart.Height - 10).ToArgb());
 		}
 
 		[Fact]

@@ -32,7 +32,7 @@ namespace Tests
 			ChartData data = sample.ChartWinControl.Chart.Data;
 			Assert.Equal("Sales", sample.ChartWinControl.DataMember);
 			Assert.Equal(120.0, data[0, 0]);
-			Program.Get<ComboBox>(sample, "cboTable").SelectedItem = "Costs";
+			Program.Get<ComboBox>(sample, "cmbTable").SelectedItem = "Costs";
 			Assert.Equal("Costs", sample.ChartWinControl.DataMember);
 			Assert.Equal(new[] { 2, 4 }, new[] { data.SeriesCount, data.GroupCount });
 			Assert.Equal("South", data.GetSeries(1).Title);

@@ -69,9 +69,9 @@ namespace Tests
 		{
 			FixedRange sample = Program.Show<FixedRange>("Fixed Axis Range");
 			Axis yAxis = sample.ChartWinControl.Graph.YAxis;
-			Program.Get<NumericUpDown>(sample, "nudMinValue").Value = 200;
-			Program.Get<NumericUpDown>(sample, "nudMaxValue").Value = 800;
-			Program.Get<NumericUpDown>(sample, "nudStep").Value = 200;
+			Program.Get<NumericUpDown>(sample, "udMinValue").Value = 200;
+			Program.Get<NumericUpDown>(sample, "udMaxValue").Value = 800;
+			Program.Get<NumericUpDown>(sample, "udStep").Value = 200;
 			Program.Render(sample.ChartWinControl);
 			Assert.Equal(new[] { 200.0, 800, 200 }, new[] { yAxis.ActualMinValue, yAxis.ActualMaxValue, yAxis.ActualStep });
 			Program.Get<CheckBox>(sample, "chkMinValue").Checked = false;

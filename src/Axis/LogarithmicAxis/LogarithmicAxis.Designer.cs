@@ -7,7 +7,6 @@ namespace NETChartWinFormsSamples.Axis.LogarithmicAxis
 	{
 		private void InitializeComponent()
 		{
-			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.lblAxisScaleType = new Label();
 			this.radioLinear = new RadioButton();
@@ -21,19 +20,19 @@ namespace NETChartWinFormsSamples.Axis.LogarithmicAxis
 			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.lblAxisScaleType.Anchor = topRight;
+			this.lblAxisScaleType.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.lblAxisScaleType.Location = new Point(448, 8);
 			this.lblAxisScaleType.Name = "lblAxisScaleType";
 			this.lblAxisScaleType.Size = new Size(200, 16);
 			this.lblAxisScaleType.Text = "Y axis scale:";
-			this.radioLinear.Anchor = topRight;
+			this.radioLinear.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.radioLinear.Location = new Point(448, 28);
 			this.radioLinear.Name = "radioLinear";
 			this.radioLinear.Size = new Size(200, 20);
 			this.radioLinear.TabIndex = 1;
 			this.radioLinear.Text = "Linear";
 			this.radioLinear.CheckedChanged += new System.EventHandler(this.radio_CheckedChanged);
-			this.radioLogarithmic.Anchor = topRight;
+			this.radioLogarithmic.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.radioLogarithmic.Checked = true;
 			this.radioLogarithmic.Location = new Point(448, 52);
 			this.radioLogarithmic.Name = "radioLogarithmic";
@@ -41,11 +40,10 @@ namespace NETChartWinFormsSamples.Axis.LogarithmicAxis
 			this.radioLogarithmic.TabIndex = 2;
 			this.radioLogarithmic.Text = "Logarithmic";
 			this.radioLogarithmic.CheckedChanged += new System.EventHandler(this.radio_CheckedChanged);
-			this.Controls.AddRange(new Control[] {
-				this.radioLogarithmic,
-				this.radioLinear,
-				this.lblAxisScaleType,
-				this.chartWinControl});
+			this.Controls.Add(this.radioLogarithmic);
+			this.Controls.Add(this.radioLinear);
+			this.Controls.Add(this.lblAxisScaleType);
+			this.Controls.Add(this.chartWinControl);
 			this.Name = "LogarithmicAxis";
 			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);

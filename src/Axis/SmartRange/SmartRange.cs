@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Win;
@@ -10,7 +9,7 @@ namespace NETChartWinFormsSamples.Axis.SmartRange
 	/// Smart axis range: with SmartRange on, the value axis spans rounded values just around the
 	/// data; off, it runs from zero, and data far from zero is squeezed at the top.
 	/// </summary>
-	public class SmartRange : UserControl, IChartSampleControl, ICustomDataLoader
+	public class SmartRange : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private CheckBox chkSmartRange;

@@ -7,7 +7,6 @@ namespace NETChartWinFormsSamples.Axis.SpecialValues
 	{
 		private void InitializeComponent()
 		{
-			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.cmbMarker = new ComboBox();
 			this.prpSpecialValueMarker = new PropertyGrid();
@@ -20,22 +19,21 @@ namespace NETChartWinFormsSamples.Axis.SpecialValues
 			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.cmbMarker.Anchor = topRight;
+			this.cmbMarker.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.cmbMarker.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbMarker.Location = new Point(448, 8);
 			this.cmbMarker.Name = "cmbMarker";
 			this.cmbMarker.Size = new Size(200, 21);
 			this.cmbMarker.TabIndex = 1;
 			this.cmbMarker.SelectedIndexChanged += new System.EventHandler(this.cmbMarker_SelectedIndexChanged);
-			this.prpSpecialValueMarker.Anchor = topRight;
+			this.prpSpecialValueMarker.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.prpSpecialValueMarker.Location = new Point(448, 36);
 			this.prpSpecialValueMarker.Name = "prpSpecialValueMarker";
 			this.prpSpecialValueMarker.Size = new Size(200, 356);
 			this.prpSpecialValueMarker.TabIndex = 2;
-			this.Controls.AddRange(new Control[] {
-				this.prpSpecialValueMarker,
-				this.cmbMarker,
-				this.chartWinControl});
+			this.Controls.Add(this.prpSpecialValueMarker);
+			this.Controls.Add(this.cmbMarker);
+			this.Controls.Add(this.chartWinControl);
 			this.Name = "SpecialValues";
 			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);

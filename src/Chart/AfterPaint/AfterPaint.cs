@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,7 +8,7 @@ namespace NETChartWinFormsSamples.Chart.AfterPaint
 	/// Sample panel that stamps the chart "DRAFT" in its AfterPaint event. The event comes after
 	/// everything else is drawn, so the stamp lies over the graph; it is half transparent.
 	/// </summary>
-	public class AfterPaint : UserControl, IChartSampleControl
+	public class AfterPaint : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private CheckBox chkStamp;

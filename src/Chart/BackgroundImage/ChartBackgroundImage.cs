@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,11 +8,10 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 	/// Sample panel that puts a picture from a file behind the chart. The chart stretches its
 	/// BackgroundImage over its background fill and draws the title, legend and graph over it.
 	/// </summary>
-	public class ChartBackgroundImage : UserControl, IChartSampleControl
+	public class ChartBackgroundImage : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Button btnLoadImage;
-		private Button btnClearImage;
 
 		/// <summary>
 		/// Required designer variable.
@@ -49,7 +47,6 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.btnLoadImage = new Button();
-			this.btnClearImage = new Button();
 			this.SuspendLayout();
 			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.chartWinControl.BackColor = Color.White;
@@ -66,14 +63,6 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 			this.btnLoadImage.TabIndex = 1;
 			this.btnLoadImage.Text = "Load image...";
 			this.btnLoadImage.Click += new EventHandler(this.btnLoadImage_Click);
-			this.btnClearImage.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.btnClearImage.Location = new Point(448, 36);
-			this.btnClearImage.Name = "btnClearImage";
-			this.btnClearImage.Size = new Size(108, 23);
-			this.btnClearImage.TabIndex = 2;
-			this.btnClearImage.Text = "Clear image";
-			this.btnClearImage.Click += new EventHandler(this.btnClearImage_Click);
-			this.Controls.Add(this.btnClearImage);
 			this.Controls.Add(this.btnLoadImage);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "ChartBackgroundImage";
@@ -114,11 +103,6 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 		public void LoadImage(string fileName)
 		{
 			this.SetImage(Image.FromFile(fileName));
-		}
-
-		private void btnClearImage_Click(object sender, System.EventArgs e)
-		{
-			this.SetImage(null);
 		}
 
 		/// <summary>

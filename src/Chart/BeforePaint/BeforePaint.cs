@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,7 +8,7 @@ namespace NETChartWinFormsSamples.Chart.BeforePaint
 	/// Sample panel that draws a watermark in the chart's BeforePaint event. The event comes after
 	/// the background is filled and before the title, legend and graph, so they are drawn over it.
 	/// </summary>
-	public class BeforePaint : UserControl, IChartSampleControl
+	public class BeforePaint : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private CheckBox chkWatermark;

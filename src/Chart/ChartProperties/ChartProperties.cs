@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Design;
@@ -10,7 +9,7 @@ namespace NETChartWinFormsSamples.Chart.ChartProperties
 	/// Shows the chart's properties dialog: a property grid on the chart whose edits are drawn at
 	/// once.
 	/// </summary>
-	public class ChartProperties : UserControl, IChartSampleControl
+	public class ChartProperties : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Button btnChartProperties;

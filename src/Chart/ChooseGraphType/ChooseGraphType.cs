@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Design;
@@ -10,11 +9,10 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 	/// Shows the chart's Choose Graph Type dialog; its OK redraws the same data as the chosen graph
 	/// type.
 	/// </summary>
-	public class ChooseGraphType : UserControl, IChartSampleControl
+	public class ChooseGraphType : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Button btnChooseGraphType;
-		private Label lblGraphType;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -24,8 +22,6 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 		{
 			// This call is required by the Windows Form Designer.
 			InitializeComponent();
-
-			this.lblGraphType.Text = "Graph type: " + this.chartWinControl.GraphType;
 		}
 
 		/// <summary>
@@ -52,7 +48,6 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.btnChooseGraphType = new Button();
-			this.lblGraphType = new Label();
 			this.SuspendLayout();
 			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.chartWinControl.BackColor = Color.White;
@@ -69,12 +64,6 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 			this.btnChooseGraphType.TabIndex = 1;
 			this.btnChooseGraphType.Text = "Choose graph type...";
 			this.btnChooseGraphType.Click += new EventHandler(this.btnChooseGraphType_Click);
-			this.lblGraphType.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.lblGraphType.Location = new Point(520, 40);
-			this.lblGraphType.Name = "lblGraphType";
-			this.lblGraphType.Size = new Size(132, 32);
-			this.lblGraphType.TabIndex = 2;
-			this.Controls.Add(this.lblGraphType);
 			this.Controls.Add(this.btnChooseGraphType);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "ChooseGraphType";
@@ -105,7 +94,6 @@ namespace NETChartWinFormsSamples.Chart.ChooseGraphType
 			{
 				dialog.ShowDialog(this);
 			}
-			this.lblGraphType.Text = "Graph type: " + this.chartWinControl.GraphType;
 		}
 	}
 }

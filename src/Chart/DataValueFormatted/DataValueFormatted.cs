@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Data;
@@ -11,7 +10,7 @@ namespace NETChartWinFormsSamples.Chart.DataValueFormatted
 	/// Changes the data labels through the DataValueFormatted event: values above their series'
 	/// average get " (high)" after the value.
 	/// </summary>
-	public class DataValueFormatted : UserControl, IChartSampleControl
+	public class DataValueFormatted : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary>

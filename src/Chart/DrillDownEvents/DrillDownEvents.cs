@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,7 +10,7 @@ namespace NETChartWinFormsSamples.Chart.DrillDownEvents
 	/// Sample panel that drills down with the ValueClick event: a click on a bar shows the values
 	/// of its group alone, and a button brings back all the groups.
 	/// </summary>
-	public class DrillDownEvents : UserControl, IChartSampleControl, ICustomDataLoader
+	public class DrillDownEvents : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Label lblShown;

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Data;
@@ -11,7 +10,7 @@ namespace NETChartWinFormsSamples.Chart.MarkerFormatted
 	/// Changes point markers through the MarkerFormatted event: the highest value of each series
 	/// gets a bigger red marker.
 	/// </summary>
-	public class MarkerFormatted : UserControl, IChartSampleControl
+	public class MarkerFormatted : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Design;
@@ -10,7 +9,7 @@ namespace NETChartWinFormsSamples.Chart.SampleComponentDesigner
 	/// <summary>
 	/// Adds a page of its own, GraphTitlePage, to the chart properties dialog.
 	/// </summary>
-	public class SampleComponentDesigner : UserControl, IChartSampleControl
+	public class SampleComponentDesigner : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Button btnChartProperties;

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,7 +8,7 @@ namespace NETChartWinFormsSamples.Chart.TooltipFormat
 	/// Sample panel that edits the format of the tooltips. Each change of the text is applied to
 	/// Graph.TooltipFormatString at once, and the next tooltip shown over a value follows it.
 	/// </summary>
-	public class TooltipFormat : UserControl, IChartSampleControl
+	public class TooltipFormat : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Label lblFormat;

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,7 +8,7 @@ namespace NETChartWinFormsSamples.Chart.ValueFormat
 	/// Sample panel that edits the format of the data labels. Each change of the text is applied
 	/// to Graph.DataLabelFormatString at once, and the labels are drawn again.
 	/// </summary>
-	public class ValueFormat : UserControl, IChartSampleControl
+	public class ValueFormat : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Label lblFormat;

@@ -7,7 +7,6 @@ namespace NETChartWinFormsSamples.ColoredChartAreas.Chart
 	{
 		private void InitializeComponent()
 		{
-			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.fillColorControl = new DataArt.ChartManager.Design.FillColorControl();
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.SuspendLayout();
@@ -19,15 +18,14 @@ namespace NETChartWinFormsSamples.ColoredChartAreas.Chart
 			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.fillColorControl.Anchor = topRight;
+			this.fillColorControl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.fillColorControl.Location = new Point(448, 8);
 			this.fillColorControl.Name = "fillColorControl";
 			this.fillColorControl.Size = new Size(200, 110);
 			this.fillColorControl.TabIndex = 1;
 			this.fillColorControl.Dirty += new System.EventHandler(this.fillColorControl_Dirty);
-			this.Controls.AddRange(new Control[] {
-				this.fillColorControl,
-				this.chartWinControl});
+			this.Controls.Add(this.fillColorControl);
+			this.Controls.Add(this.chartWinControl);
 			this.Name = "ChartColors";
 			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);

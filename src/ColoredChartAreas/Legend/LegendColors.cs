@@ -1,18 +1,16 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 using DataArt.ChartManager.Chart;
 using DataArt.ChartManager.Win;
-using DataArt.ChartManager.Design;
 
 namespace NETChartWinFormsSamples.ColoredChartAreas.Legend
 {
 	/// <summary>
 	/// Colored legend example: the editor at the right sets the legend's background fill.
 	/// </summary>
-	public class LegendColors : UserControl, IChartSampleControl
+	public class LegendColors : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Design.FillColorControl fillColorControl;
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;

@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -42,7 +41,7 @@ namespace NETChartWinFormsSamples.GraphData.CollectionDataSource
 	/// <summary>
 	/// Binds the chart to an array of plain objects.
 	/// </summary>
-	public class CollectionDataSource : UserControl, IChartSampleControl, ICustomDataLoader
+	public class CollectionDataSource : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary> 

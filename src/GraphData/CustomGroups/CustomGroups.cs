@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,7 +9,7 @@ namespace NETChartWinFormsSamples.GraphData.CustomGroups
 	/// <summary>
 	/// Fills the chart without a data source: series, groups and values are set one by one.
 	/// </summary>
-	public class CustomGroups : UserControl, IChartSampleControl, ICustomDataLoader
+	public class CustomGroups : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary> 

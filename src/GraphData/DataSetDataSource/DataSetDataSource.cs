@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,11 +9,11 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 	/// <summary>
 	/// Binds the chart to a DataSet of two tables; DataMember names the table that is charted.
 	/// </summary>
-	public class DataSetDataSource : UserControl, IChartSampleControl, ICustomDataLoader
+	public class DataSetDataSource : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Label lblTable;
-		private ComboBox cboTable;
+		private ComboBox cmbTable;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -50,7 +49,7 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.lblTable = new Label();
-			this.cboTable = new ComboBox();
+			this.cmbTable = new ComboBox();
 			this.SuspendLayout();
 			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.chartWinControl.BackColor = Color.White;
@@ -66,15 +65,15 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 			this.lblTable.Size = new Size(104, 16);
 			this.lblTable.TabIndex = 1;
 			this.lblTable.Text = "DataMember:";
-			this.cboTable.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.cboTable.DropDownStyle = ComboBoxStyle.DropDownList;
-			this.cboTable.Items.AddRange(new object[] { "Sales", "Costs" });
-			this.cboTable.Location = new Point(548, 28);
-			this.cboTable.Name = "cboTable";
-			this.cboTable.Size = new Size(104, 21);
-			this.cboTable.TabIndex = 2;
-			this.cboTable.SelectedIndexChanged += new EventHandler(this.cboTable_SelectedIndexChanged);
-			this.Controls.Add(this.cboTable);
+			this.cmbTable.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.cmbTable.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbTable.Items.AddRange(new object[] { "Sales", "Costs" });
+			this.cmbTable.Location = new Point(548, 28);
+			this.cmbTable.Name = "cmbTable";
+			this.cmbTable.Size = new Size(104, 21);
+			this.cmbTable.TabIndex = 2;
+			this.cmbTable.SelectedIndexChanged += new EventHandler(this.cmbTable_SelectedIndexChanged);
+			this.Controls.Add(this.cmbTable);
 			this.Controls.Add(this.lblTable);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "DataSetDataSource";
@@ -110,7 +109,7 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 			// Without a DataMember the chart would show the first table.
 			this.chartWinControl.DataMember = "Sales";
 			this.chartWinControl.DataSource = dataSet;
-			this.cboTable.SelectedItem = this.chartWinControl.DataMember;
+			this.cmbTable.SelectedItem = this.chartWinControl.DataMember;
 		}
 
 		/// <summary>
@@ -129,10 +128,10 @@ namespace NETChartWinFormsSamples.GraphData.DataSetDataSource
 			return table;
 		}
 
-		private void cboTable_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbTable_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Changing DataMember makes the chart read the other table of the same DataSet.
-			this.chartWinControl.DataMember = (string)this.cboTable.SelectedItem;
+			this.chartWinControl.DataMember = (string)this.cmbTable.SelectedItem;
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,7 +12,7 @@ namespace NETChartWinFormsSamples.GraphData.DateTimeSeries
 	/// Plots values against a time axis: a DateTime column is the X series, so the X axis labels
 	/// are dates.
 	/// </summary>
-	public class DateTimeSeries : UserControl, IChartSampleControl, ICustomDataLoader
+	public class DateTimeSeries : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		/// <summary> 

@@ -1,9 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-
-using DataArt.ChartManager.Win;
 
 namespace NETChartWinFormsSamples.GraphTitle.TitlePosition
 {
@@ -11,7 +8,7 @@ namespace NETChartWinFormsSamples.GraphTitle.TitlePosition
 	/// Graph title position: the list holds every title position, and the title moves to the
 	/// chosen one.
 	/// </summary>
-	public class GraphTitlePosition : UserControl, IChartSampleControl
+	public class GraphTitlePosition : System.Windows.Forms.UserControl, IChartSampleControl
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private ListBox lstTitlePosition;

@@ -8,7 +8,6 @@ namespace NETChartWinFormsSamples.Legend.FontAndBorder
 	{
 		private void InitializeComponent()
 		{
-			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.lblFontAndColor = new Label();
 			this.fcFontAndColor = new DataArt.ChartManager.Design.ChooseFontAndColorControl();
@@ -43,22 +42,22 @@ namespace NETChartWinFormsSamples.Legend.FontAndBorder
 			this.chartWinControl.BackgroundColor.Color2 = Color.Empty;
 			this.chartWinControl.Location = new Point(0, 0);
 			this.chartWinControl.Name = "chartWinControl";
-			this.chartWinControl.Size = new Size(440, 400);
+			this.chartWinControl.Size = new Size(440, 364);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.lblFontAndColor.Anchor = topRight;
+			this.lblFontAndColor.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.lblFontAndColor.Location = new Point(448, 8);
 			this.lblFontAndColor.Name = "lblFontAndColor";
 			this.lblFontAndColor.Size = new Size(200, 16);
 			this.lblFontAndColor.Text = "Legend font and color:";
-			this.fcFontAndColor.Anchor = topRight;
+			this.fcFontAndColor.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.fcFontAndColor.Location = new Point(448, 24);
 			this.fcFontAndColor.Name = "fcFontAndColor";
 			this.fcFontAndColor.Size = new Size(200, 32);
 			this.fcFontAndColor.TabIndex = 1;
 			this.fcFontAndColor.Dirty += new System.EventHandler(this.fcFontAndColor_Dirty);
-			this.grpIndents.Anchor = topRight;
-			this.grpIndents.Location = new Point(448, 64);
+			this.grpIndents.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.grpIndents.Location = new Point(448, 60);
 			this.grpIndents.Name = "grpIndents";
 			this.grpIndents.Size = new Size(200, 68);
 			this.grpIndents.TabIndex = 2;
@@ -81,10 +80,10 @@ namespace NETChartWinFormsSamples.Legend.FontAndBorder
 			this.udColumnIndent.Size = new Size(56, 20);
 			this.udColumnIndent.TabIndex = 1;
 			this.udColumnIndent.ValueChanged += new System.EventHandler(this.udColumnIndent_ValueChanged);
-			this.grpBorder.Anchor = topRight;
-			this.grpBorder.Location = new Point(448, 136);
+			this.grpBorder.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.grpBorder.Location = new Point(448, 132);
 			this.grpBorder.Name = "grpBorder";
-			this.grpBorder.Size = new Size(200, 122);
+			this.grpBorder.Size = new Size(200, 112);
 			this.grpBorder.TabIndex = 3;
 			this.grpBorder.Text = "Border";
 			this.lblBorder.Location = new Point(8, 20);
@@ -111,13 +110,13 @@ namespace NETChartWinFormsSamples.Legend.FontAndBorder
 			this.lblBorderColor.Text = "Border color:";
 			this.cBorder.Location = new Point(8, 84);
 			this.cBorder.Name = "cBorder";
-			this.cBorder.Size = new Size(184, 32);
+			this.cBorder.Size = new Size(184, 24);
 			this.cBorder.TabIndex = 2;
 			this.cBorder.Dirty += new System.EventHandler(this.cBorder_Dirty);
-			this.grpMarkers.Anchor = topRight;
-			this.grpMarkers.Location = new Point(448, 264);
+			this.grpMarkers.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.grpMarkers.Location = new Point(448, 248);
 			this.grpMarkers.Name = "grpMarkers";
-			this.grpMarkers.Size = new Size(200, 122);
+			this.grpMarkers.Size = new Size(200, 112);
 			this.grpMarkers.TabIndex = 4;
 			this.grpMarkers.Text = "Markers";
 			this.lblMarkerSize.Location = new Point(8, 20);
@@ -144,37 +143,33 @@ namespace NETChartWinFormsSamples.Legend.FontAndBorder
 			this.lblMarkerBorderColor.Text = "Marker border color:";
 			this.cMarkerBorderColor.Location = new Point(8, 84);
 			this.cMarkerBorderColor.Name = "cMarkerBorderColor";
-			this.cMarkerBorderColor.Size = new Size(184, 32);
+			this.cMarkerBorderColor.Size = new Size(184, 24);
 			this.cMarkerBorderColor.TabIndex = 2;
 			this.cMarkerBorderColor.Dirty += new System.EventHandler(this.cMarkerBorderColor_Dirty);
-			this.grpIndents.Controls.AddRange(new Control[] {
-				this.udColumnIndent,
-				this.lblColumnIndent,
-				this.udLineIndent,
-				this.lblLineIndent});
-			this.grpBorder.Controls.AddRange(new Control[] {
-				this.cBorder,
-				this.lblBorderColor,
-				this.udBorderIndent,
-				this.lblBorderIndent,
-				this.udBorderWidth,
-				this.lblBorder});
-			this.grpMarkers.Controls.AddRange(new Control[] {
-				this.cMarkerBorderColor,
-				this.lblMarkerBorderColor,
-				this.udMarkerIndent,
-				this.lblMarkerIndent,
-				this.udMarkerSize,
-				this.lblMarkerSize});
-			this.Controls.AddRange(new Control[] {
-				this.grpMarkers,
-				this.grpBorder,
-				this.grpIndents,
-				this.fcFontAndColor,
-				this.lblFontAndColor,
-				this.chartWinControl});
+			this.grpIndents.Controls.Add(this.udColumnIndent);
+			this.grpIndents.Controls.Add(this.lblColumnIndent);
+			this.grpIndents.Controls.Add(this.udLineIndent);
+			this.grpIndents.Controls.Add(this.lblLineIndent);
+			this.grpBorder.Controls.Add(this.cBorder);
+			this.grpBorder.Controls.Add(this.lblBorderColor);
+			this.grpBorder.Controls.Add(this.udBorderIndent);
+			this.grpBorder.Controls.Add(this.lblBorderIndent);
+			this.grpBorder.Controls.Add(this.udBorderWidth);
+			this.grpBorder.Controls.Add(this.lblBorder);
+			this.grpMarkers.Controls.Add(this.cMarkerBorderColor);
+			this.grpMarkers.Controls.Add(this.lblMarkerBorderColor);
+			this.grpMarkers.Controls.Add(this.udMarkerIndent);
+			this.grpMarkers.Controls.Add(this.lblMarkerIndent);
+			this.grpMarkers.Controls.Add(this.udMarkerSize);
+			this.grpMarkers.Controls.Add(this.lblMarkerSize);
+			this.Controls.Add(this.grpMarkers);
+			this.Controls.Add(this.grpBorder);
+			this.Controls.Add(this.grpIndents);
+			this.Controls.Add(this.fcFontAndColor);
+			this.Controls.Add(this.lblFontAndColor);
+			this.Controls.Add(this.chartWinControl);
 			this.Name = "LegendFontAndBorder";
-			this.Size = new Size(660, 400);
+			this.Size = new Size(660, 364);
 			((ISupportInitialize)(this.udLineIndent)).EndInit();
 			((ISupportInitialize)(this.udColumnIndent)).EndInit();
 			((ISupportInitialize)(this.udBorderWidth)).EndInit();

@@ -7,7 +7,6 @@ namespace NETChartWinFormsSamples.Legend.LegendPosition
 	{
 		private void InitializeComponent()
 		{
-			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.lstLegendPosition = new ListBox();
 			this.SuspendLayout();
@@ -19,14 +18,13 @@ namespace NETChartWinFormsSamples.Legend.LegendPosition
 			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.lstLegendPosition.Anchor = topRight;
+			this.lstLegendPosition.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.lstLegendPosition.Location = new Point(448, 8);
 			this.lstLegendPosition.Name = "lstLegendPosition";
 			this.lstLegendPosition.Size = new Size(200, 160);
 			this.lstLegendPosition.TabIndex = 1;
-			this.Controls.AddRange(new Control[] {
-				this.lstLegendPosition,
-				this.chartWinControl});
+			this.Controls.Add(this.lstLegendPosition);
+			this.Controls.Add(this.chartWinControl);
 			this.Name = "LegendPosition";
 			this.Size = new Size(660, 400);
 			this.ResumeLayout(false);

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,13 +10,13 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 	/// Legend labels truncation: series titles longer than MaxLabelLength are cut short with
 	/// "...", and LegendToGraphRatio limits the legend's share of the chart.
 	/// </summary>
-	public class LegendTextLabels : UserControl, IChartSampleControl, ICustomDataLoader
+	public class LegendTextLabels : System.Windows.Forms.UserControl, IChartSampleControl, ICustomDataLoader
 	{
 		private DataArt.ChartManager.Win.ChartWinControl chartWinControl;
 		private Label lblMaxLabelLength;
-		private NumericUpDown nudMaxLabelLength;
+		private NumericUpDown udMaxLabelLength;
 		private Label lblLegendToGraphRatio;
-		private NumericUpDown nudLegendToGraphRatio;
+		private NumericUpDown udLegendToGraphRatio;
 		/// <summary> 
 		/// Required designer variable.
 		/// </summary>
@@ -31,8 +30,8 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 			this.chartWinControl.Legend.MaxLabelLength = 15;
 			this.chartWinControl.Legend.LegendToGraphRatio = 0.4f;
 			// The editors are loaded from the legend; their handlers write the same values back.
-			this.nudMaxLabelLength.Value = this.chartWinControl.Legend.MaxLabelLength;
-			this.nudLegendToGraphRatio.Value = (decimal)(this.chartWinControl.Legend.LegendToGraphRatio * 100);
+			this.udMaxLabelLength.Value = this.chartWinControl.Legend.MaxLabelLength;
+			this.udLegendToGraphRatio.Value = (decimal)(this.chartWinControl.Legend.LegendToGraphRatio * 100);
 		}
 
 		/// <summary> 
@@ -58,10 +57,11 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 		{
 			this.chartWinControl = new DataArt.ChartManager.Win.ChartWinControl();
 			this.lblMaxLabelLength = new Label();
-			this.nudMaxLabelLength = new NumericUpDown();
+			this.udMaxLabelLength = new NumericUpDown();
 			this.lblLegendToGraphRatio = new Label();
-			this.nudLegendToGraphRatio = new NumericUpDown();
-			AnchorStyles topRight = AnchorStyles.Top | AnchorStyles.Right;
+			this.udLegendToGraphRatio = new NumericUpDown();
+			((System.ComponentModel.ISupportInitialize)(this.udMaxLabelLength)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.udLegendToGraphRatio)).BeginInit();
 			this.SuspendLayout();
 			this.chartWinControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.chartWinControl.BackColor = Color.White;
@@ -71,37 +71,39 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 			this.chartWinControl.Size = new Size(440, 400);
 			this.chartWinControl.TabIndex = 0;
 			this.chartWinControl.Text = "chartWinControl1";
-			this.lblMaxLabelLength.Anchor = topRight;
+			this.lblMaxLabelLength.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.lblMaxLabelLength.Location = new Point(448, 8);
 			this.lblMaxLabelLength.Name = "lblMaxLabelLength";
 			this.lblMaxLabelLength.Size = new Size(200, 16);
 			this.lblMaxLabelLength.Text = "Max label length (0 - no limit):";
-			this.nudMaxLabelLength.Anchor = topRight;
-			this.nudMaxLabelLength.Location = new Point(448, 28);
-			this.nudMaxLabelLength.Name = "nudMaxLabelLength";
-			this.nudMaxLabelLength.Size = new Size(80, 20);
-			this.nudMaxLabelLength.TabIndex = 1;
-			this.nudMaxLabelLength.ValueChanged += new EventHandler(this.nudMaxLabelLength_ValueChanged);
-			this.lblLegendToGraphRatio.Anchor = topRight;
+			this.udMaxLabelLength.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.udMaxLabelLength.Location = new Point(448, 28);
+			this.udMaxLabelLength.Name = "udMaxLabelLength";
+			this.udMaxLabelLength.Size = new Size(80, 20);
+			this.udMaxLabelLength.TabIndex = 1;
+			this.udMaxLabelLength.ValueChanged += new EventHandler(this.udMaxLabelLength_ValueChanged);
+			this.lblLegendToGraphRatio.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.lblLegendToGraphRatio.Location = new Point(448, 60);
 			this.lblLegendToGraphRatio.Name = "lblLegendToGraphRatio";
 			this.lblLegendToGraphRatio.Size = new Size(200, 16);
 			this.lblLegendToGraphRatio.Text = "Legend to graph ratio, %:";
-			this.nudLegendToGraphRatio.Anchor = topRight;
-			this.nudLegendToGraphRatio.Location = new Point(448, 80);
-			this.nudLegendToGraphRatio.Minimum = 10;
-			this.nudLegendToGraphRatio.Maximum = 90;
-			this.nudLegendToGraphRatio.Name = "nudLegendToGraphRatio";
-			this.nudLegendToGraphRatio.Size = new Size(80, 20);
-			this.nudLegendToGraphRatio.TabIndex = 2;
-			this.nudLegendToGraphRatio.ValueChanged += new EventHandler(this.nudLegendToGraphRatio_ValueChanged);
-			this.Controls.Add(this.nudLegendToGraphRatio);
+			this.udLegendToGraphRatio.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			this.udLegendToGraphRatio.Location = new Point(448, 80);
+			this.udLegendToGraphRatio.Maximum = 90;
+			this.udLegendToGraphRatio.Minimum = 10;
+			this.udLegendToGraphRatio.Name = "udLegendToGraphRatio";
+			this.udLegendToGraphRatio.Size = new Size(80, 20);
+			this.udLegendToGraphRatio.TabIndex = 2;
+			this.udLegendToGraphRatio.ValueChanged += new EventHandler(this.udLegendToGraphRatio_ValueChanged);
+			this.Controls.Add(this.udLegendToGraphRatio);
 			this.Controls.Add(this.lblLegendToGraphRatio);
-			this.Controls.Add(this.nudMaxLabelLength);
+			this.Controls.Add(this.udMaxLabelLength);
 			this.Controls.Add(this.lblMaxLabelLength);
 			this.Controls.Add(this.chartWinControl);
 			this.Name = "LegendTextLabels";
 			this.Size = new Size(660, 400);
+			((System.ComponentModel.ISupportInitialize)(this.udMaxLabelLength)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.udLegendToGraphRatio)).EndInit();
 			this.ResumeLayout(false);
 
 		}
@@ -132,17 +134,17 @@ namespace NETChartWinFormsSamples.Legend.TextLabels
 			this.chartWinControl.DataSource = dt;
 		}
 
-		private void nudMaxLabelLength_ValueChanged(object sender, System.EventArgs e)
+		private void udMaxLabelLength_ValueChanged(object sender, System.EventArgs e)
 		{
-			this.chartWinControl.Legend.MaxLabelLength = (int)this.nudMaxLabelLength.Value;
+			this.chartWinControl.Legend.MaxLabelLength = (int)this.udMaxLabelLength.Value;
 		}
 
 		/// <summary>
 		/// The editor holds a percentage; the legend takes a fraction.
 		/// </summary>
-		private void nudLegendToGraphRatio_ValueChanged(object sender, System.EventArgs e)
+		private void udLegendToGraphRatio_ValueChanged(object sender, System.EventArgs e)
 		{
-			this.chartWinControl.Legend.LegendToGraphRatio = (float)this.nudLegendToGraphRatio.Value / 100;
+			this.chartWinControl.Legend.LegendToGraphRatio = (float)this.udLegendToGraphRatio.Value / 100;
 		}
 	}
 }
