@@ -182,7 +182,7 @@ namespace DataArt.ChartManager.Design
 
 		private ListBox List { get { return (ListBox)Controls[0]; } }
 
-		public string SelectedGraphType { get { return (string)List.SelectedItem; } set { List.SelectedItem = value; } }
+		public string SelectedGraphType { get { return (string)List.SelectedItem; } }
 
 		public override void Apply()
 		{

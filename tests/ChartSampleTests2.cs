@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataArt.ChartManager.Common;
@@ -42,35 +43,33 @@ namespace Tests
 		[Fact]
 		public void ChooseGraphTypeDialogChangesTheTypeAndKeepsTheData()
 		{
-			ChartWinControl chart = Program.Show<ChooseGraphType>("Show Choose Graph Type Dialog").ChartWinControl;
-			ChooseGraphTypeDialog dialog = new ChooseGraphTypeDialog(chart);
-			dialog.SelectedGraphType = "Pie Chart";
-			dialog.Apply();
+			ChooseGraphType sample = Program.Show<ChooseGraphType>("Show Choose Graph Type Dialog");
+			Program.ClickOk<ChooseGraphTypeDialog>(sample, "btnChooseGraphType", d => ((ListBox)d.Controls[0]).SelectedItem = "Pie Chart");
+			ChartWinControl chart = sample.ChartWinControl;
 			Assert.Equal("Pie Chart", chart.GraphType);
 			Assert.Equal(3, chart.Chart.Data.SeriesCount);
 			Assert.Equal(940.0, Convert.ToDouble(chart.Chart.Data[0, 2]));
 		}
 
+		// The dialog's Controls[0] is its tabs; each tab holds one control: the grid, then the added pages.
 		[Fact]
 		public void ChartPropertiesDialogEditsTheSampleChart()
 		{
-			ChartWinControl chart = Program.Show<ChartProperties>("Show Chart Properties Dialog").ChartWinControl;
-			TabControl tabs = (TabControl)new ChartPropertiesDialog(chart).Controls[0];
-			Assert.Same(chart, ((PropertyGrid)tabs.TabPages[0].Controls[0]).SelectedObject);
+			ChartProperties sample = Program.Show<ChartProperties>("Show Chart Properties Dialog");
+			Program.ClickOk<ChartPropertiesDialog>(sample, "btnChartProperties", d =>
+			{
+				object chart = ((PropertyGrid)d.Controls[0].Controls[0].Controls[0]).SelectedObject;
+				TypeDescriptor.GetProperties(chart)["ShowLegend"].SetValue(chart, false);
+			});
+			Assert.False(sample.ChartWinControl.ShowLegend);
 		}
 
 		[Fact]
 		public void DesignerPageSavesTheTitleOnApply()
 		{
-			ChartWinControl chart = Program.Show<SampleComponentDesigner>("Custom Component Designer Page").ChartWinControl;
-			ChartPropertiesDialog dialog = new ChartPropertiesDialog(chart);
-			GraphTitlePage page = new GraphTitlePage();
-			dialog.AddPage(page);
-			TextBox text = Program.Get<TextBox>(page, "txtTitle");
-			Assert.Equal("Custom Component Designer Page", text.Text);
-			text.Text = "Sales";
-			dialog.Apply();
-			Assert.Equal("Sales", chart.GraphTitle.Text);
+			SampleComponentDesigner sample = Program.Show<SampleComponentDesigner>("Custom Component Designer Page");
+			Program.ClickOk<ChartPropertiesDialog>(sample, "btnChartProperties", d => Program.Get<TextBox>(d.Controls[0].Controls[1].Controls[0], "txtTitle").Text = "Sales");
+			Assert.Equal("Sales", sample.ChartWinControl.GraphTitle.Text);
 		}
 	}
 }

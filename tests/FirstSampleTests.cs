@@ -155,7 +155,7 @@ namespace Tests
 			Program.Get<Timer>(sample, "timer").Stop();
 			for (int i = 0; i < 25; i++) sample.GetType().GetMethod("timer_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(sample, new object[] { null, EventArgs.Empty });
 			ChartWinControl chart = Chart(sample);
-			Assert.InRange(chart.Chart.Data.GroupCount, 20, 20);
+			Assert.Equal(20, chart.Chart.Data.GroupCount);
 			int last = Program.Get<int>(sample, "dataAxisValue");
 			Assert.Equal(last - 1.0, chart.Chart.Data[0, 19]);
 			Assert.Equal(last - 20.0, chart.Graph.XAxis.CustomMinValue);

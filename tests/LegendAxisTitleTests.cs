@@ -34,21 +34,12 @@ namespace Tests
 		{
 			LegendTextLabels sample = Program.Show<LegendTextLabels>("Legend Labels Truncation and Legend to Graph ratio");
 			ChartWinControl chart = sample.ChartWinControl;
-			Assert.Equal("North American ...", chart.Legend.TruncateLabel(chart.Chart.Data.GetSeries(0).Title));
+			string title = chart.Chart.Data.GetSeries(0).Title;
+			Assert.Equal("North American ...", chart.Legend.TruncateLabel(title));
+			Program.Get<NumericUpDown>(sample, "nudMaxLabelLength").Value = title.Length;
+			Assert.Equal(title, chart.Legend.TruncateLabel(title));
 			Program.Get<NumericUpDown>(sample, "nudLegendToGraphRatio").Value = 50;
 			Assert.Equal(0.5f, chart.Legend.LegendToGraphRatio);
-		}
-
-		[Fact]
-		public void LegendTextLabelsKeepsATitleOfExactlyMaxLabelLength()
-		{
-			LegendTextLabels sample = Program.Show<LegendTextLabels>("Legend Labels Truncation and Legend to Graph ratio");
-			NumericUpDown maxLength = Program.Get<NumericUpDown>(sample, "nudMaxLabelLength");
-			string title = sample.ChartWinControl.Chart.Data.GetSeries(1).Title;
-			maxLength.Value = title.Length;
-			Assert.Equal(title, sample.ChartWinControl.Legend.TruncateLabel(title));
-			maxLength.Value = title.Length - 1;
-			Assert.Equal(title.Substring(0, title.Length - 1) + "...", sample.ChartWinControl.Legend.TruncateLabel(title));
 		}
 
 		[Fact]

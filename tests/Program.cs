@@ -66,6 +66,26 @@ namespace Tests
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 		}
 
+		/// <summary>Clicks the sample's button, does the edit in the dialog that it opens, and presses the dialog's OK.</summary>
+		public static void ClickOk<T>(Control sample, string button, Action<T> edit) where T : Form
+		{
+			Exception error = null;
+			Timer timer = new Timer();
+			timer.Tick += delegate
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog == null) return;
+				timer.Stop();
+				try { edit(dialog); }
+				catch (Exception e) { error = e; }
+				Click(dialog.Controls[1]);
+			};
+			timer.Start();
+			Click(Get<Control>(sample, button));
+			timer.Dispose();
+			if (error != null) throw error;
+		}
+
 		/// <summary>Sets a design editor's value and raises Dirty, as its dialog does when the user chooses.</summary>
 		public static void Choose<T>(T editor, Action<T> choice) where T : DesignControl
 		{
