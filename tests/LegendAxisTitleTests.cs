@@ -36,9 +36,9 @@ namespace Tests
 			ChartWinControl chart = sample.ChartWinControl;
 			string title = chart.Chart.Data.GetSeries(0).Title;
 			Assert.Equal("North American ...", chart.Legend.TruncateLabel(title));
-			Program.Get<NumericUpDown>(sample, "nudMaxLabelLength").Value = title.Length;
+			Program.Get<NumericUpDown>(sample, "udMaxLabelLength").Value = title.Length;
 			Assert.Equal(title, chart.Legend.TruncateLabel(title));
-			Program.Get<NumericUpDown>(sample, "nudLegendToGraphRatio").Value = 50;
+			Program.Get<NumericUpDown>(sample, "udLegendToGraphRatio").Value = 50;
 			Assert.Equal(0.5f, chart.Legend.LegendToGraphRatio);
 		}
 
