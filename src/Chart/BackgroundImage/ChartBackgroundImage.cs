@@ -98,21 +98,13 @@ namespace NETChartWinFormsSamples.Chart.BackgroundImage
 
 		/// <summary>
 		/// Makes the image in the file the chart's background. Setting BackgroundImage redraws
-		/// the chart at once.
+		/// the chart at once. Image.FromFile keeps its file open until the image is disposed, so
+		/// the image that is replaced is disposed here.
 		/// </summary>
 		public void LoadImage(string fileName)
 		{
-			this.SetImage(Image.FromFile(fileName));
-		}
-
-		/// <summary>
-		/// Image.FromFile keeps its file open until the image is disposed, so the image that is
-		/// replaced is disposed here.
-		/// </summary>
-		private void SetImage(Image image)
-		{
 			Image old = this.chartWinControl.BackgroundImage;
-			this.chartWinControl.BackgroundImage = image;
+			this.chartWinControl.BackgroundImage = Image.FromFile(fileName);
 			if (old != null)
 			{
 				old.Dispose();
