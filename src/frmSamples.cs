@@ -380,7 +380,10 @@ namespace NETChartWinFormsSamples
 			Control cont = Activator.CreateInstance(contType) as Control;
 
 			this.pnlDemoArea.SuspendLayout();
-			// Clearing removes the old demo control from the panel but doesn't dispose it.
+			// The old demo control is disposed, which also takes it out of the panel, so its
+			// handles and timers don't outlive it.
+			while (this.pnlDemoArea.Controls.Count > 0)
+				this.pnlDemoArea.Controls[0].Dispose();
 			this.pnlDemoArea.Controls.Clear();
 			this.pnlDemoArea.Controls.Add(cont);
 
@@ -411,11 +414,13 @@ namespace NETChartWinFormsSamples
 				if (dataFile != string.Empty)
 				{
 					XmlDocument doc = new XmlDocument();
-					XmlTextReader reader = new XmlTextReader(dataFile);
-					// With no resolver, external DTDs and entities the data file refers to are not
-					// fetched.
-					reader.XmlResolver = null;
-					doc.Load(reader);
+					using (XmlTextReader reader = new XmlTextReader(dataFile))
+					{
+						// With no resolver, external DTDs and entities the data file refers to are not
+						// fetched.
+						reader.XmlResolver = null;
+						doc.Load(reader);
+					}
                     c.ChartWinControl.DataSource = doc;
 				}
                 // The title is set after the data source, so the feature name is what the chart

@@ -164,6 +164,14 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RealTimeDataStopsOnceTheSampleIsDisposed()
+		{
+			Control sample = Program.Show<Control>("Real Time Rendering");
+			sample.Dispose();
+			Assert.False(Program.Get<Timer>(sample, "timer").Enabled);
+		}
+
+		[Fact]
 		public void DataBindingButtonsChangeGridAndChart()
 		{
 			Control sample = Program.Show<Control>("Data Binding");

@@ -59,10 +59,12 @@ namespace NETChartWinFormsSamples.GraphData.NonStandardXML
 			XmlDocument xDoc = new XmlDocument();
 			// The path is relative to the working directory, two levels up, so it only resolves
 			// when run from the usual build output folder.
-			XmlTextReader xReader = new XmlTextReader("..\\..\\NonStandardXML.xml");
-			// With no resolver, external DTDs and entities in the file are not fetched.
-			xReader.XmlResolver = null;
-			xDoc.Load(xReader);
+			using (XmlTextReader xReader = new XmlTextReader("..\\..\\NonStandardXML.xml"))
+			{
+				// With no resolver, external DTDs and entities in the file are not fetched.
+				xReader.XmlResolver = null;
+				xDoc.Load(xReader);
+			}
 
             // Discovery is turned off so only the three series added below are charted. The second
             // argument to AddSeries names the field each series reads, so "@series01" takes an

@@ -76,6 +76,8 @@ namespace NETChartWinFormsSamples.GraphData.RealTimeData
 				{
 					components.Dispose();
 				}
+				//  stop the updates once the sample is closed
+				timer.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -51,10 +51,12 @@ namespace NETChartWinFormsSamples.GraphData.XMLDataSource
 		{
 			XmlDocument doc = new XmlDocument();
 			// The relative path is resolved against the current working directory, two folders up.
-			XmlTextReader reader = new XmlTextReader(@"..\..\Series3Groups3.xml");
-			// With no resolver, external DTDs and entities named in the file are not fetched.
-			reader.XmlResolver = null;
-			doc.Load(reader);
+			using (XmlTextReader reader = new XmlTextReader(@"..\..\Series3Groups3.xml"))
+			{
+				// With no resolver, external DTDs and entities named in the file are not fetched.
+				reader.XmlResolver = null;
+				doc.Load(reader);
+			}
 			this.chartWinControl.DataSource = doc;
 		}
 	}
