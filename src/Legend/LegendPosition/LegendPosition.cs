@@ -27,11 +27,11 @@ namespace NETChartWinFormsSamples.Legend.LegendPosition
 			chartWinControl.Legend.Position = DataArt.ChartManager.Legend.LegendPosition.BottomRight;
 			
 			// poplulate lstLegendPosition with values from DataArt.ChartManager.Legend.LegendPosition
-			Array handles = Enum.GetValues(typeof(DataArt.ChartManager.Legend.LegendPosition));
+			Array positions = Enum.GetValues(typeof(DataArt.ChartManager.Legend.LegendPosition));
 			// The list holds the boxed enum values themselves, so SelectedItem can be cast
 			// straight back to LegendPosition in the handler.
-			foreach (object handle in handles)
-				lstLegendPosition.Items.Add(handle);
+			foreach (object position in positions)
+				lstLegendPosition.Items.Add(position);
 
 			// set the selected item
 			lstLegendPosition.SelectedIndexChanged += new EventHandler(lstLegendPosition_SelectedIndexChanged);
