@@ -64,7 +64,7 @@ namespace NETChartWinFormsSamples.GraphData.AutoDiscoverOff
 			table.Columns.Add("Redundant2", typeof(decimal));
 
 			// A fixed seed of 0 gives the same random values on every run.
-			System.Random rnd = new Random(00);
+			System.Random rnd = new Random(0);
 			// Series1 falls in 0..99 and Series2 in 10..49, since Random.Next excludes the upper
 			// bound.
 			for(int i=0; i<15; i++)	table.Rows.Add(new object [] { "Group "+i, rnd.Next(0,100), rnd.Next(10,50), null, 1});

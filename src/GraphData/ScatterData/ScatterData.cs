@@ -112,7 +112,7 @@ namespace NETChartWinFormsSamples.GraphData.ScatterData
 			dataTable.Columns.Add("Series1", typeof(int));
 			// The fixed seed gives the same ten rows on every run. Next(100, 1000) returns 100 to
 			// 999, since the upper bound is excluded.
-			Random rnd = new Random(0x1);
+			Random rnd = new Random(1);
 			for (int i = 0; i < 10; i++)
 			{
 				object[] values = new object[] {i, rnd.Next(100, 1000), rnd.Next(100, 1000)};
