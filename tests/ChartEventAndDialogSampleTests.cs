@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Tests
 {
-	public class ChartSampleTests2
+	public class ChartEventAndDialogSampleTests
 	{
 		[Fact]
 		public void DataValueFormattedMarksValuesAboveTheAverage()

@@ -15,13 +15,13 @@ using Xunit;
 
 namespace Tests
 {
-	public class ChartSampleTests1
+	public class ChartFormatAndPaintSampleTests
 	{
 		[Fact]
 		public void LoadedImageIsDrawnUnderTheChart()
 		{
 			ChartBackgroundImage sample = Program.Show<ChartBackgroundImage>("Chart Background Image");
-			string file = Path.Combine(Path.GetTempPath(), "ChartSampleTests1.png");
+			string file = Path.Combine(Path.GetTempPath(), "ChartFormatAndPaintSampleTests.png");
 			using (Bitmap image = new Bitmap(100, 100))
 			{
 				using (Graphics g = Graphics.FromImage(image)) g.Clear(Color.Gold);
